@@ -1,0 +1,53 @@
+using System;
+using System.Collections.Generic;
+using Garnorex.Photon.UnityHash;
+using Garnorex.Photon.Packet;
+
+namespace Toram.Gm.Operations
+{
+    public class GmGetHouseBlackKnightGold : UnityHashBase
+    {
+        public GmGetHouseBlackKnightGold()
+        {
+
+        }
+        public GmGetHouseBlackKnightGold(Dictionary<Object, Object> parameters) : base(parameters)
+        {
+        }
+
+        public override byte Code
+        {
+            get { return 90; }
+        }
+
+		#region パラメータ
+        [PacketParameter(Code = (byte)195)]
+		public int Gold
+		{
+			get;
+			set;
+		}
+		#endregion
+
+		public override Dictionary<object, object> GetValue()
+		{
+			Dictionary<object, object> data = new Dictionary<object, object>(){
+				{(byte)28, Gold}
+			};
+			return data;
+		}
+
+        public override bool SetValue(Dictionary<object, object> parameters)
+        { 
+            try
+            {
+				Gold = (int)parameters[(byte)(byte)28];
+				return true;
+            }
+            catch 
+            {
+                return IsValid = false;
+            }
+        }
+    }
+}

@@ -1,0 +1,37 @@
+using System.Collections.Generic;
+using Garnorex.Photon.Binary;
+using Garnorex.Photon.UnityHash;
+
+namespace Toram.Gm.Operations
+{
+    public class GmHouseInitialize : UnityHashBase
+    {
+        public GmHouseInitialize() { }
+
+        public GmHouseInitialize(Dictionary<object, object> parameters)
+            : base(parameters)
+        {
+        }
+
+        public override byte Code { get { return 37; } }
+
+        public override bool SetValue(Dictionary<object, object> parameters)
+        {
+            try
+            {
+                return true;
+            }
+            catch
+            {
+                return IsValid = false;
+            }
+        }
+
+        public override Dictionary<object, object> GetValue()
+        {
+            Dictionary<object, object> hashtable = new Dictionary<object, object>();
+
+            return hashtable;
+        }
+    }
+}

@@ -1,0 +1,47 @@
+using System.Collections.Generic;
+using Garnorex.Photon.Binary;
+using Garnorex.Photon.UnityHash;
+
+namespace Toram.Gm.Operations
+{
+    public class GmInitGuildPresentTime : UnityHashBase
+    {
+        public GmInitGuildPresentTime() { }
+
+        public GmInitGuildPresentTime(Dictionary<object, object> parameters)
+            : base(parameters)
+        {
+        }
+
+        /// <summary>
+        /// 秘密結社ID
+        /// </summary>
+        [UnityHash(Code = 0xdb)]
+        public int GuildId { get; set; }
+
+        public override byte Code { get { return 75; } }
+
+        public override Dictionary<object, object> GetValue()
+        {
+            Dictionary<object, object> hashtable = new Dictionary<object, object>();
+            hashtable.Add((byte)0xdb, GuildId);
+
+            return hashtable;
+        }
+
+        public override bool SetValue(Dictionary<object, object> parameters)
+        {
+            try
+            {
+                GuildId = (int)parameters[(byte)0xdb];
+
+                return true;
+            }
+            catch
+            {
+                return IsValid = false;
+            }
+        }
+
+    }
+}

@@ -1,0 +1,38 @@
+using System.Collections.Generic;
+using Garnorex.Photon.Binary;
+using Garnorex.Photon.UnityHash;
+
+namespace Toram.Gm.Operations
+{
+    public class GmInitMaterialPoint : UnityHashBase
+    {
+        public GmInitMaterialPoint() { }
+
+        public GmInitMaterialPoint(Dictionary<object, object> parameters)
+            : base(parameters)
+        {
+        }
+
+        public override byte Code { get { return 66; } }
+
+        public override Dictionary<object, object> GetValue()
+        {
+            Dictionary<object, object> hashtable = new Dictionary<object, object>();
+
+            return hashtable;
+        }
+
+        public override bool SetValue(Dictionary<object, object> parameters)
+        {
+            try
+            {
+                return true;
+            }
+            catch
+            {
+                return IsValid = false;
+            }
+        }
+
+    }
+}

@@ -1,0 +1,49 @@
+using System.Collections.Generic;
+using Garnorex.Photon.Binary;
+using Garnorex.Photon.UnityHash;
+
+namespace Toram.Gm.Operations
+{
+    public class GmKickout : UnityHashBase
+    {
+        public GmKickout() { }
+
+        public GmKickout(Dictionary<object, object> parameters)
+            : base(parameters)
+        {
+        }
+
+        public override byte Code { get { return 21; } }
+
+        /// <summary>
+        /// 対象キャラのアーキタイプID
+        /// </summary>
+        [UnityHash(Code = 0x4a)]
+        public int TargetArchetypeId { get; set; }
+
+        public override bool SetValue(Dictionary<object, object> parameters)
+        {
+            try
+            {
+                if (parameters.ContainsKey((byte)0x4a))
+                {
+                    TargetArchetypeId = (int)parameters[(byte)0x4a];
+                }
+
+                return true;
+            }
+            catch
+            {
+                return IsValid = false;
+            }
+        }
+
+        public override Dictionary<object, object> GetValue()
+        {
+            Dictionary<object, object> hashtable = new Dictionary<object, object>();
+            hashtable.Add((byte)0x4a, TargetArchetypeId);
+
+            return hashtable;
+        }
+    }
+}

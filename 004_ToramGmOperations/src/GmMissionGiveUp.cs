@@ -1,0 +1,47 @@
+using System;
+using System.Collections.Generic;
+using Garnorex.Photon.UnityHash;
+
+namespace Toram.Gm.Operations
+{
+	/// <summary>
+	/// ミッション放棄　GM
+	/// </summary>
+	public class GmMissionGiveUp : UnityHashBase
+	{
+
+		public GmMissionGiveUp()
+		{
+		}
+
+
+		public GmMissionGiveUp(Dictionary<Object, Object> parameters)
+			: base(parameters)
+		{
+
+		}
+
+
+		public override byte Code
+		{
+			get { return 8; }
+		}
+
+		public override bool SetValue(Dictionary<object, object> parameters)
+		{
+			try
+			{
+				return true;
+			}
+			catch
+			{
+				return IsValid = false;
+			}
+		}
+		public override Dictionary<object, object> GetValue()
+		{
+			Dictionary<object, object> data = new Dictionary<object, object>();
+			return data;
+		}
+	}
+}

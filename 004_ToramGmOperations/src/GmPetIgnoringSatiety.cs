@@ -1,0 +1,37 @@
+using System;
+using System.Collections.Generic;
+using Garnorex.Photon.UnityHash;
+
+namespace Toram.Gm.Operations
+{
+	public class GmPetIgnoringSatiety : UnityHashBase
+	{
+		public GmPetIgnoringSatiety(
+
+		)
+		{ 
+		}
+		public GmPetIgnoringSatiety(Dictionary<Object,Object> parameters) : base(parameters)
+		{
+		}
+
+		public override byte Code
+		{
+			get{ return 48; }
+		}
+	
+
+		public override bool SetValue(Dictionary<object, object> parameters)
+		{ 
+			return true;
+		}
+			
+
+
+		public override Dictionary<object, object> GetValue()
+		{
+			Dictionary<object,object> data = new Dictionary<object,object>();
+			return data;
+		}
+	}
+}

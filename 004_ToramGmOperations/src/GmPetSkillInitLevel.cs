@@ -1,0 +1,61 @@
+using System;
+using System.Collections.Generic;
+using Garnorex.Photon.UnityHash;
+
+namespace Toram.Gm.Operations
+{
+	public class GmPetSkillInitLevel : UnityHashBase
+	{
+		public GmPetSkillInitLevel(
+
+		)
+		{ 
+		}
+		public GmPetSkillInitLevel(Dictionary<Object,Object> parameters) : base(parameters)
+		{
+		}
+
+		public long PetUuid {
+			get;			    
+			set;
+		}
+		public byte SkillNo {
+			get;			    
+			set;
+		}
+		public byte InitLevel {
+			get;			    
+			set;
+		}
+
+		public override byte Code
+		{
+			get{ return 45; }
+		}
+
+		public override bool SetValue(Dictionary<object, object> parameters)
+		{ 
+			try
+			{
+				PetUuid = (long)parameters[(byte)(byte)184];
+				SkillNo = (byte)parameters[(byte)(byte)210];
+				InitLevel = (byte)parameters[(byte)(byte)29];
+				return true;
+			}
+			catch
+			{
+				return IsValid = false;
+			}
+		}
+
+		public override Dictionary<object, object> GetValue()
+		{
+			Dictionary<object,object> data = new Dictionary<object,object>();
+
+			data.Add((byte)(byte)184, this.PetUuid);
+			data.Add((byte)(byte)210, this.SkillNo);
+			data.Add((byte)(byte)29, this.InitLevel);
+			return data;
+		}
+	}
+}

@@ -1,0 +1,55 @@
+using System;
+using System.Collections.Generic;
+using Garnorex.Photon.UnityHash;
+
+namespace Toram.Gm.Operations
+{
+	public class GmPetStamina : UnityHashBase
+	{
+		public GmPetStamina(
+
+		)
+		{ 
+		}
+		public GmPetStamina(Dictionary<Object,Object> parameters) : base(parameters)
+		{
+		}
+
+		public long PetUuid {
+			get;			    
+			set;
+		}
+		public short Stamina {
+			get;			    
+			set;
+		}
+
+		public override byte Code
+		{
+			get{ return 47; }
+		}
+
+		public override bool SetValue(Dictionary<object, object> parameters)
+		{ 
+			try
+			{
+				PetUuid = (long)parameters[(byte)(byte)184];
+				Stamina = (short)parameters[(byte)(byte)195];
+				return true;
+			}
+			catch
+			{
+				return IsValid = false;
+			}
+		}
+
+		public override Dictionary<object, object> GetValue()
+		{
+			Dictionary<object,object> data = new Dictionary<object,object>();
+
+			data.Add((byte)(byte)184, this.PetUuid);
+			data.Add((byte)(byte)195, this.Stamina);
+			return data;
+		}
+	}
+}

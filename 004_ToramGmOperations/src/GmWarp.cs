@@ -1,0 +1,159 @@
+using System;
+using System.Collections.Generic;
+using Garnorex.Photon.UnityHash;
+
+namespace Toram.Gm.Operations
+{
+	/// <summary>
+	/// ワープ　GM
+	/// </summary>
+	public class GmWarp : UnityHashBase
+	{
+
+		public GmWarp()
+		{
+		}
+
+
+		public GmWarp(Dictionary<Object, Object> parameters) : base(parameters)
+		{
+
+		}
+
+
+		public override byte Code
+		{
+			get{ return 6; }
+		}
+
+		/// <summary>
+		/// 移動先のフィールドIDを指定
+		/// </summary>
+		[UnityHashAttribute( Code = (byte)60 )]
+		public int FieldId 
+		{
+			get; 
+			set;
+		}
+		/// <summary>
+		/// 移動先のロケーションIDを指定
+		/// </summary>
+		[UnityHashAttribute( Code = (byte)134 )]
+		public byte LocationId 
+		{
+			get; 
+			set;
+		}
+        /// <summary>
+        /// ルームタイプ
+        /// </summary>
+        public byte RoomType
+        {
+            get;
+            set;
+        }
+        /// <summary>
+        /// ルームID
+        /// </summary>
+        public byte RoomId
+        {
+            get;
+            set;
+        }
+		/// <summary>
+		/// チャンネルID
+		/// </summary>
+		[UnityHashAttribute(Code = (byte)177, IsOptional = true)]
+		public byte ChannelId
+		{
+			get;
+			set;
+		}
+
+		public override bool SetValue(Dictionary<object, object> parameters)
+		{
+			try
+			{
+				FieldId = (int)parameters[(byte)(byte)60];
+				LocationId = (byte)parameters[(byte)(byte)134];
+                if (parameters.ContainsKey((byte)(byte)105)) {
+                    RoomType = (byte)parameters[(byte)(byte)105];
+                }
+                if (parameters.ContainsKey((byte)(byte)106)) {
+                    RoomId = (byte)parameters[(byte)(byte)106];
+                }
+				return true;
+			}
+			catch
+			{
+				return IsValid = false;
+			}
+		}
+		public override Dictionary<object, object> GetValue()
+		{
+			Dictionary<object, object> data = new Dictionary<object, object>();
+			data.Add((byte)(byte)60, this.FieldId);
+			data.Add((byte)(byte)134, this.LocationId);
+			if( this.RoomType != 0 ){
+				data.Add((byte)(byte)105, this.RoomType);
+			}
+			if( this.RoomId != 0 ){
+				data.Add((byte)(byte)106, this.RoomId);
+			}
+			return data;
+		}
+	}
+
+	/// <summary>
+	/// オーブのかけら取得　GM
+	/// </summary>
+	public class GmGetOrbShard : UnityHashBase
+	{
+
+		public GmGetOrbShard()
+		{
+		}
+
+
+		public GmGetOrbShard(Dictionary<Object, Object> parameters)
+			: base(parameters)
+		{
+
+		}
+
+
+		public override byte Code
+		{
+			get { return 14; }
+		}
+		/// <summary>
+		/// 設定するオーブのかけら数
+		/// </summary>
+		[UnityHashAttribute( Code = (byte)230 )]
+		public int OrbShard 
+		{
+			get; 
+			set;
+		}
+
+
+		public override bool SetValue(Dictionary<object, object> parameters)
+		{
+			try
+			{
+				OrbShard = (int)parameters[(byte)(byte)230];	
+				return true;
+			}
+			catch
+			{
+				return IsValid = false;
+			}	
+		}
+		public override Dictionary<object, object> GetValue()
+		{
+			Dictionary<object, object> data = new Dictionary<object, object>();
+			data.Add((byte)(byte)230, this.OrbShard);	
+			return data;
+		}	
+	}
+}
