@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Garnorex.Photon.Binary;
 
 namespace Garnorex.Photon.UnityHash {
 	[AttributeUsage(AttributeTargets.Property)]
@@ -83,6 +84,17 @@ namespace Garnorex.Photon.UnityHash {
 				}
 			}
 			return unityHash;
+		}
+
+		/// <summary>
+		/// The same counted array as BinaryBase.GetBinary, with a short count.
+		/// </summary>
+		public static byte[] GetBinaryShort<T>( T[] array) where T : BinaryBase {
+			return BinaryBase.GetCountedBinary( array, true);
+		}
+
+		public static T[] GetArrayShort<T>( byte[] binary) where T : BinaryBase,new() {
+			return BinaryBase.GetCountedArray<T>( binary, true);
 		}
 
 	}
