@@ -25,12 +25,12 @@ namespace Toram.Common.Events.Room.GameEvent.Collaboration.Rezero
 		
 		public override byte SubCode
 		{
-			get { return 152; }
+			get { return (byte)RezeroCollaborationEventSubCode.GameStart; }
 		}
 
 		public override byte Code
 		{
-			get { return 2; }
+			get { return 152; }
 		}
 
 		/// <summary>

@@ -1,0 +1,7 @@
+namespace Toram.Common.Crystals
+{
+	public enum CrystalKeyCode : byte
+	{
+		Crystal = 1,
+	}
+}
