@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Toram.Common;
-using Toram.Common.SerializableData;
 using Toram.Common.Items;
-using Toram.Common.Master;
 using Toram.Common.Operations.Main.Pet;
 using Toram.Common.Operations.Main.PetStorage;
 
