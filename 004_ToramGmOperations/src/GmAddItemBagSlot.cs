@@ -20,7 +20,7 @@ namespace Toram.Gm.Operations
         /// </summary>
         public override byte Code
         {
-            get { return (byte) GmProtocols.AddItemBagSlot; }
+            get { return (byte) GmOperationCode.AddItemBagSlot; }
         }
 
         /// <summary>

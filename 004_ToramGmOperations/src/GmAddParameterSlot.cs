@@ -19,7 +19,7 @@ namespace Toram.Gm.Operations
         /// </summary>
         public override byte Code
         {
-            get { return (byte)GmProtocols.AddParameterSlot; }
+            get { return (byte)GmOperationCode.AddParameterSlot; }
         }
 
         /// <summary>

@@ -16,7 +16,7 @@ namespace Toram.Gm.Operations
         /// </summary>
         public override byte Code
         {
-            get { return (byte)GmProtocols.BankTimeUpdate; }
+            get { return (byte)GmOperationCode.BankTimeUpdate; }
         }
 
         /// <summary>

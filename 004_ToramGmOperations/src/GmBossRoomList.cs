@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Garnorex.Photon.UnityHash;
-using Toram.Common.Protocol;
 
 namespace Toram.Gm.Operations
 {
@@ -14,7 +13,7 @@ namespace Toram.Gm.Operations
         /// </summary>
         public override byte Code
         {
-            get { return (byte)GmProtocols.BossRoomList; }
+            get { return (byte)GmOperationCode.BossRoomList; }
         }
 
         /// <summary>

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Garnorex.Photon.UnityHash;
-using Toram.Common.Protocol;
 
 namespace Toram.Gm.Operations
 {
@@ -9,7 +8,7 @@ namespace Toram.Gm.Operations
 		/// <summary>
 		/// 操作コード
 		/// </summary>
-		public override byte Code { get { return (byte)GmProtocols.CallUser; } }
+		public override byte Code { get { return (byte)GmOperationCode.CallUser; } }
 		
 		/// <summary>
 		/// 空のコンストラクタ

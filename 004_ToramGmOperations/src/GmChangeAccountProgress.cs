@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Garnorex.Photon.UnityHash;
-using Toram.Common.Protocol;
 
 namespace Toram.Gm.Operations
 {
@@ -14,7 +13,7 @@ namespace Toram.Gm.Operations
 
         public override byte Code
         {
-            get { return (byte)GmProtocols.ChangeAccountProgress; }
+            get { return (byte)GmOperationCode.ChangeAccountProgress; }
         }
 
         [UnityHashAttribute(Code = (byte)GmParameterKeys.AccountProgress)]

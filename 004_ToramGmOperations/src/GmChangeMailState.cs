@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Garnorex.Photon.UnityHash;
-using Toram.Common.Protocol;
 
 namespace Toram.Gm.Operations
 {
@@ -15,7 +14,7 @@ namespace Toram.Gm.Operations
         /// </summary>
         public override byte Code
         {
-            get { return (byte)GmProtocols.ChangeMailState; }
+            get { return (byte)GmOperationCode.ChangeMailState; }
         }
 
         /// <summary>

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Garnorex.Photon.UnityHash;
-using Toram.Common.Protocol;
 
 namespace Toram.Gm.Operations
 {
@@ -12,7 +11,7 @@ namespace Toram.Gm.Operations
 		/// <summary>
 		/// 操作コード
 		/// </summary>
-		public override byte Code { get { return (byte)GmProtocols.ChangeProgress; } }
+		public override byte Code { get { return (byte)GmOperationCode.ChangeProgress; } }
 		
 		/// <summary>
 		/// 空のコンストラクタ

@@ -2,16 +2,6 @@ using System;
 using System.Collections.Generic;
 using Garnorex.Photon.Binary;
 using Garnorex.Photon.Packet;
-using Toram.Common.Gimmick.HiddenMimic;
-using Toram.Common.Object;
-using Toram.Common.Object.Gimmick.CookingCreative;
-using Toram.Common.Object.Gimmick.HiddenMimic;
-using Toram.Common.Protocol;
-using Toram.Common.Protocol.Housing;
-using Toram.Common.Protocol.Mimic;
-using Toram.Common.Region;
-using Toram.Common.Results;
-using Toram.Common.Trading;
 
 namespace Toram.Gm.Operations
 {
@@ -23,7 +13,7 @@ namespace Toram.Gm.Operations
 		/// <summary>
 		/// 操作コード
 		/// </summary>
-		public override byte Code { get { return (byte)GmProtocols.Command; } }
+		public override byte Code { get { return (byte)GmOperationCode.Command; } }
 		
 		/// <summary>
 		/// 空のコンストラクタ

@@ -15,7 +15,7 @@ namespace Toram.Gm.Operations
 
         public override byte Code
         {
-            get { return (byte) GmProtocols.CuisineRecipeSetting; }
+            get { return (byte) GmOperationCode.CuisineRecipeSetting; }
         }
 
         /// <summary>

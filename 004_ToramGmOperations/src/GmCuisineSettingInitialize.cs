@@ -13,7 +13,7 @@ namespace Toram.Gm.Operations
 
         public override byte Code
         {
-            get { return (byte) GmProtocols.CuisineSettingInitialize; }
+            get { return (byte) GmOperationCode.CuisineSettingInitialize; }
         }
 
         public override bool SetValue(Dictionary<object, object> parameters)

@@ -22,7 +22,7 @@ namespace Toram.Gm.Operations
 
         public override byte Code
         {
-            get { return (byte)GmProtocols.CultivationTimeRewind; }
+            get { return (byte)GmOperationCode.CultivationTimeRewind; }
         }
 
         public override bool SetValue(Dictionary<object, object> parameters)

@@ -10,7 +10,7 @@ namespace Toram.Gm.Operations
         /// </summary>
         public override byte Code
         {
-            get { return (byte) GmProtocols.DefenceRankingUpdate; }
+            get { return (byte) GmOperationCode.DefenceRankingUpdate; }
         }
 
         /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Garnorex.Photon.UnityHash;
-using Toram.Common.Protocol;
 
 namespace Toram.Gm.Operations
 {
@@ -10,7 +9,7 @@ namespace Toram.Gm.Operations
 		/// <summary>
 		/// 操作コード
 		/// </summary>
-		public override byte Code { get { return (byte)GmProtocols.ForcedWarp2; } }
+		public override byte Code { get { return (byte)GmOperationCode.GmForcedWarp2; } }
 		
 		/// <summary>
 		/// 空のコンストラクタ

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Garnorex.Photon.UnityHash;
-using Toram.Common.Protocol;
 
 namespace Toram.Gm.Operations
 {
@@ -16,7 +15,7 @@ namespace Toram.Gm.Operations
         /// </summary>
         public override byte Code
         {
-            get { return (byte)GmProtocols.GetFoodPoint; }
+            get { return (byte)GmOperationCode.GetFoodPoint; }
         }
 
         [UnityHashAttribute(Code = (byte)GmParameterKeys.FoodPoint)]

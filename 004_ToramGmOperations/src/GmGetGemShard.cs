@@ -17,7 +17,7 @@ namespace Toram.Gm.Operations
         /// </summary>
         public override byte Code
         {
-            get { return (byte) GmProtocols.GetGemShard; }
+            get { return (byte) GmOperationCode.GetGemShard; }
         }
 
         /// <summary>

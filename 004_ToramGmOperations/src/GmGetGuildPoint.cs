@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Garnorex.Photon.UnityHash;
-using Toram.Common.Protocol;
 
 namespace Toram.Gm.Operations
 {
@@ -17,7 +16,7 @@ namespace Toram.Gm.Operations
 
         public override byte Code
         {
-            get { return (byte)GmProtocols.GetGuildPoint; }
+            get { return (byte)GmOperationCode.GetGuildPoint; }
         }
 
         public override bool SetValue(Dictionary<object, object> parameters) 

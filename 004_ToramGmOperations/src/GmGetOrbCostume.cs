@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Garnorex.Photon.UnityHash;
-using Toram.Common.Item;
-using Toram.Common.Protocol;
-using Toram.Common.Protocol.Item;
 
 namespace Toram.Gm.Operations
 {
@@ -17,7 +14,7 @@ namespace Toram.Gm.Operations
         /// </summary>
         public override byte Code
         {
-            get { return (byte) GmProtocols.GetOrbCostume; }
+            get { return (byte) GmOperationCode.GetOrbCostume; }
         }
 
         /// <summary>

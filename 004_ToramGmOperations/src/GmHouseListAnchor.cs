@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Garnorex.Photon.UnityHash;
-using Toram.Common.Protocol;
 
 namespace Toram.Gm.Operations
 {
@@ -17,7 +16,7 @@ namespace Toram.Gm.Operations
         /// </summary>
         public override byte Code
         {
-            get { return (byte) GmProtocols.HouseListAnchor; }
+            get { return (byte) GmOperationCode.HouseListAnchor; }
         }
 
         /// <summary>

@@ -1,4 +1,3 @@
-using Toram.Pet;
 using Garnorex.Photon.UnityHash;
 using System.Collections.Generic;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Garnorex.Photon.Binary;
 using Garnorex.Photon.Packet;
 using Garnorex.Photon.UnityHash;
-using Common;
 
 namespace Toram.Gm.Operations
 {
@@ -22,7 +21,7 @@ namespace Toram.Gm.Operations
         /// <summary>
         /// 宝箱固定フラグ
         /// </summary>
-        [UnityHash(Code = (byte)GmParameterCode.TreasureImmobilize)]
+        [UnityHash(Code = (byte)GmParameterKeys.TreasureImmobilize)]
         public byte TreasureImmobilize
         {
             get;
@@ -33,7 +32,7 @@ namespace Toram.Gm.Operations
         {
             get
             {
-                return (byte)GmOperationCode.TreasureImmobilize;
+                return (byte)GmOperationCode.TreasureImmoblize;
             }
         }
 
@@ -42,7 +41,7 @@ namespace Toram.Gm.Operations
             try {
                 // The unboxing cast needs exactly a boxed byte; an int value or a missing key
                 // throws and ends in the catch.
-                this.TreasureImmobilize = (byte)parameters[(byte)GmParameterCode.TreasureImmobilize];
+                this.TreasureImmobilize = (byte)parameters[(byte)GmParameterKeys.TreasureImmobilize];
 
                 return true;
             }
@@ -56,7 +55,7 @@ namespace Toram.Gm.Operations
         {
             // Uses the same byte key that SetValue reads, so a round trip restores the flag.
             return new Dictionary<object, object>() {
-                { (byte)GmParameterCode.TreasureImmobilize, this.TreasureImmobilize },
+                { (byte)GmParameterKeys.TreasureImmobilize, this.TreasureImmobilize },
             };
         }
     }

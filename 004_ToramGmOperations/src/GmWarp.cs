@@ -82,6 +82,9 @@ namespace Toram.Gm.Operations
                 if (parameters.ContainsKey((byte)(byte)106)) {
                     RoomId = (byte)parameters[(byte)(byte)106];
                 }
+                if (parameters.ContainsKey((byte)(byte)177)) {
+                    ChannelId = (byte)parameters[(byte)(byte)177];
+                }
 				return true;
 			}
 			catch
@@ -99,6 +102,9 @@ namespace Toram.Gm.Operations
 			}
 			if( this.RoomId != 0 ){
 				data.Add((byte)(byte)106, this.RoomId);
+			}
+			if( this.ChannelId != 0 ){
+				data.Add((byte)(byte)177, this.ChannelId);
 			}
 			return data;
 		}

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Toram.Instance;
 using Garnorex.Photon.UnityHash;
 
 namespace Toram.Gm.Operations

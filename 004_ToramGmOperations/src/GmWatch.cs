@@ -1,7 +1,4 @@
 using System.Collections.Generic;
-using Toram.Instance;
-using Toram.Event;
-using Toram.Status;
 using Garnorex.Photon.UnityHash;
 
 namespace Toram.Gm.Operations

@@ -105,6 +105,7 @@ namespace Toram.Gm
 		HouseGetObject = 89,
 		GetHouseBlackKnightGold = 90,
 		GetHouseBlackKnightCristaAll = 91,
-		Chat = 92
+		Chat = 92,
+		Command = 255
 	}
 }

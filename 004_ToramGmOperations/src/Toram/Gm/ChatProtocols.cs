@@ -1,0 +1,10 @@
+namespace Toram.Gm
+{
+	public static class ChatProtocols
+	{
+		public enum ParameterKeys : byte
+		{
+			GuildId = 219
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace Toram.Gm
+{
+	public static class DefenceProtocols
+	{
+		public enum ParameterKeys : byte
+		{
+			EndType = 1
+		}
+	}
+}
