@@ -63,7 +63,9 @@ namespace Garnorex.Photon.UnityHash {
 			var itemList = new List<T>();
 			foreach ( var par in unityHash.Values) {
 				var item = new T();
-				item.SetValue( (Dictionary<object,object>)par);
+				if ( !item.SetValue( (Dictionary<object,object>)par)) {
+					throw new Exception("UnityHashBase SetValueErr:" + item.Code);
+				}
 				itemList.Add( item);
 			}
 			return itemList.ToArray();

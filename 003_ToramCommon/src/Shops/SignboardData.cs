@@ -29,6 +29,7 @@ namespace Toram.Common.Shops
 			ItemId = data.ItemId;
 			Item = item;
 			Gold = data.Gold;
+			TargetNo = data.TargetNo;
 		}
 		
 		public int ItemId { get; set; }
