@@ -24,14 +24,14 @@ using Toram.Common.Trophies;
 using Xunit;
 
 /// <summary>
-/// J1-J16: each message goes to its wire form and is rebuilt on the receiver's side.
+/// Each message goes to its wire form and is rebuilt on the receiver's side.
 /// </summary>
-public class CommonJobTests
+public class CommonMessageTests
 {
 	private static readonly Dictionary<int, int> Counts = new Dictionary<int, int> { { 1, 3 }, { 2, 5 } };
 
 	[Fact]
-	public void J1_HashDataNestsAndRejectsBadInput()
+	public void HashDataNestsAndRejectsBadInput()
 	{
 		var mist = new RezeroMistData { LocalId = 7, PositionList = new List<short[]> { new short[] { 1, 2, 3 }, new short[] { -4, 5, 6 } } };
 		var back = new RezeroMistData(mist.GetValue());
@@ -45,14 +45,14 @@ public class CommonJobTests
 	[Theory]
 	[InlineData(2)]
 	[InlineData(300)]
-	public void J14_MobListKeepsEveryMob(int count)
+	public void MobListKeepsEveryMob(int count)
 	{
 		var list = new MobListResponseData { MobList = Enumerable.Range(0, count).Select(_ => new MobResponseData()).ToArray() };
 		Assert.Equal(count, new MobListResponseData(list.GetValue()).MobList.Length);
 	}
 
 	[Fact]
-	public void J2_SendMail()
+	public void SendMail()
 	{
 		var send = new MailSend(new MailSend { ToAvatarUuid = 42, MailType = 2, TitleText = "t", BodyText = "b", ItemUuid = 9, ItemNum = 3 }.GetPacket());
 		Assert.Equal((42, (byte)2, "t", "b", 9, (short)3), (send.ToAvatarUuid, send.MailType, send.TitleText, send.BodyText, send.ItemUuid, send.ItemNum));
@@ -62,7 +62,7 @@ public class CommonJobTests
 	}
 
 	[Fact]
-	public void J3_MailboxPage()
+	public void MailboxPage()
 	{
 		var request = new GetMailbox(new GetMailbox { MailBoxType = 1, Page = 4 }.GetPacket());
 		Assert.Equal((1, 4), (request.MailBoxType, request.Page));
@@ -74,14 +74,14 @@ public class CommonJobTests
 	}
 
 	[Fact]
-	public void J4_MailCheck()
+	public void MailCheck()
 	{
 		Assert.True(new MailCheck(new MailCheck().GetPacket()).IsValid);
 		Assert.Equal(Counts, new MailCheckResponse(new MailCheckResponse { MessageCount = Counts }.GetPacket()).MessageCount);
 	}
 
 	[Fact]
-	public void J5_ReceiveDelivery()
+	public void ReceiveDelivery()
 	{
 		Assert.Equal(77L, new MailReceiveDelivery(new MailReceiveDelivery { UniqueId = 77 }.GetPacket()).UniqueId);
 
@@ -92,7 +92,7 @@ public class CommonJobTests
 	}
 
 	[Fact]
-	public void J6_MailState()
+	public void MailState()
 	{
 		var request = new MailChangeState(new MailChangeState { UniqueId = new long[] { 1, 2 }, State = 3 }.GetPacket());
 		Assert.Equal(new long[] { 1, 2 }, request.UniqueId);
@@ -104,7 +104,7 @@ public class CommonJobTests
 	}
 
 	[Fact]
-	public void J7_Notifications()
+	public void Notifications()
 	{
 		var mail = new NewMailEvent(new NewMailEvent { Type = 2, ToAvatarUuid = 11 }.GetPacket());
 		Assert.Equal(((byte)2, 11), (mail.Type, mail.ToAvatarUuid));
@@ -114,7 +114,7 @@ public class CommonJobTests
 	}
 
 	[Fact]
-	public void J8_AntiCheatHandshake()
+	public void AntiCheatHandshake()
 	{
 		Assert.True(new GetSeed(new GetSeed().GetPacket()).IsValid);
 		var seed = new GetSeedResponse(new GetSeedResponse { Seed = "s", Interval = 30 }.GetPacket());
@@ -125,7 +125,7 @@ public class CommonJobTests
 	}
 
 	[Fact]
-	public void J9_SkillReset()
+	public void SkillReset()
 	{
 		var skills = new Dictionary<short, byte> { { 10, 2 } };
 		Assert.Equal(5, new SkillFreeReset(new SkillFreeReset { ResetSkillID = 5 }.GetPacket()).ResetSkillID);
@@ -144,7 +144,7 @@ public class CommonJobTests
 	}
 
 	[Fact]
-	public void J10_RezeroLobby()
+	public void RezeroLobby()
 	{
 		Assert.True(new RezeroRoomLobbyJoin(new RezeroRoomLobbyJoin().GetPacket()).IsValid);
 		var members = new[] { new RoomMemberData(), new RoomMemberData() };
@@ -161,7 +161,7 @@ public class CommonJobTests
 	}
 
 	[Fact]
-	public void J11_RezeroMatchingAndRoomCheck()
+	public void RezeroMatchingAndRoomCheck()
 	{
 		var start = new RezeroRoomMatchingStart(new RezeroRoomMatchingStart { Position = new short[] { 4, 5, 6 }, Rotation = 45, EmergencyPositionData = new EmergencyPositionData() }.GetPacket());
 		Assert.Equal(new short[] { 4, 5, 6 }, start.Position);
@@ -175,7 +175,7 @@ public class CommonJobTests
 	}
 
 	[Fact]
-	public void J12_RezeroBattleEvents()
+	public void RezeroBattleEvents()
 	{
 		var enter = new EnterRezeroField(new EnterRezeroField { TeamId = 2, Setting = new RaidRoomSetting(), BossFieldSettingData = new BossFieldSettingData(), MobList = new[] { new MobResponseData() }, Level = 80 }.GetPacket());
 		Assert.Equal((2, (short)80, 1), (enter.TeamId, enter.Level, enter.MobList.Length));
@@ -208,7 +208,7 @@ public class CommonJobTests
 	}
 
 	[Fact]
-	public void J13_RezeroSavedProgress()
+	public void RezeroSavedProgress()
 	{
 		var saved = new RezeroEventData(new RezeroEventData { BattleHeldId = 123456 }.GetBinary());
 		Assert.True(saved.IsValid);
@@ -216,7 +216,7 @@ public class CommonJobTests
 	}
 
 	[Fact]
-	public void J15_SignboardWithItem()
+	public void SignboardWithItem()
 	{
 		var board = new SignboardData(new SignboardData { ItemId = 100, Item = new ItemData(), Gold = -5, TargetNo = 70000 }.GetBinary());
 		Assert.True(board.IsValid);
@@ -224,7 +224,7 @@ public class CommonJobTests
 	}
 
 	[Fact]
-	public void J16_EnterMyHomeField()
+	public void EnterMyHomeField()
 	{
 		var enter = new EnterMyHomeField(new EnterMyHomeField { AvatarUuid = 8, Version = 2, Data = new byte[] { 1, 2 } }.GetPacket());
 		Assert.Equal((8, (byte)2), (enter.AvatarUuid, enter.Version));
@@ -233,7 +233,7 @@ public class CommonJobTests
 }
 
 /// <summary>
-/// The rules the jobs rest on: SubCode, required and optional keys, compression, saved versions,
+/// The rules the messages rest on: SubCode, required and optional keys, compression, saved versions,
 /// typed pairs and truncated bytes.
 /// </summary>
 public class CommonRuleTests

@@ -11,7 +11,7 @@ using Toram.Gm.Operations;
 using Xunit;
 
 /// <summary>
-/// J22-J29: a GM command carries a payload's GetValue() as GmCommand.CommandData with CommandId = the payload's Code;
+/// A GM command carries a payload's GetValue() as GmCommand.CommandData with CommandId = the payload's Code;
 /// the server rebuilds GmCommand from its packet and the payload from CommandData.
 /// </summary>
 public class GmOperationsTests
@@ -53,7 +53,7 @@ public class GmOperationsTests
 	}
 
 	[Fact]
-	public void J22_EnvelopeAndResponse()
+	public void EnvelopeAndResponse()
 	{
 		var data = new Dictionary<object, object> { { (byte)1, 2 } };
 		var command = new GmCommand(new GmCommand { AvatarUuid = 9, CommandId = 4, CommandData = data }.GetPacket());
@@ -104,7 +104,7 @@ public class GmOperationsTests
 	};
 
 	[Theory, MemberData(nameof(Grants))]
-	public void J23_Grants(Case payload) { AssertSame(payload); }
+	public void GrantsRebuild(Case payload) { AssertSame(payload); }
 
 	public static IEnumerable<object[]> CharacterProgress => new[]
 	{
@@ -127,7 +127,7 @@ public class GmOperationsTests
 	};
 
 	[Theory, MemberData(nameof(CharacterProgress))]
-	public void J24_CharacterProgress(Case payload) { AssertSame(payload); }
+	public void CharacterProgressRebuild(Case payload) { AssertSame(payload); }
 
 	public static IEnumerable<object[]> Movement => new[]
 	{
@@ -152,7 +152,7 @@ public class GmOperationsTests
 	};
 
 	[Theory, MemberData(nameof(Movement))]
-	public void J25_MovementAndPlayerControl(Case payload) { AssertSame(payload); }
+	public void MovementAndPlayerControlRebuild(Case payload) { AssertSame(payload); }
 
 	public static IEnumerable<object[]> Pets => new[]
 	{
@@ -170,7 +170,7 @@ public class GmOperationsTests
 	};
 
 	[Theory, MemberData(nameof(Pets))]
-	public void J26_Pets(Case payload) { AssertSame(payload); }
+	public void PetsRebuild(Case payload) { AssertSame(payload); }
 
 	public static IEnumerable<object[]> Housing => new[]
 	{
@@ -181,7 +181,7 @@ public class GmOperationsTests
 	};
 
 	[Theory, MemberData(nameof(Housing))]
-	public void J27_Housing(Case payload) { AssertSame(payload); }
+	public void HousingRebuild(Case payload) { AssertSame(payload); }
 
 	public static IEnumerable<object[]> Guild => new[]
 	{
@@ -191,7 +191,7 @@ public class GmOperationsTests
 	};
 
 	[Theory, MemberData(nameof(Guild))]
-	public void J28_Guild(Case payload) { AssertSame(payload); }
+	public void GuildRebuild(Case payload) { AssertSame(payload); }
 
 	public static IEnumerable<object[]> WorldAndSystems => new[]
 	{
@@ -219,7 +219,7 @@ public class GmOperationsTests
 	};
 
 	[Theory, MemberData(nameof(WorldAndSystems))]
-	public void J29_WorldAndSystems(Case payload) { AssertSame(payload); }
+	public void WorldAndSystemsRebuild(Case payload) { AssertSame(payload); }
 
 	[Fact]
 	public void MissingRequiredKeyLeavesMessageInvalid()
