@@ -56,7 +56,7 @@ namespace Toram.Common.Events.Room.GameEvent.Collaboration.Rezero
 		/// <summary>
 		/// Toram.Common.Events.Room.GameEvent.Collaboration.Rezero.EnterRezeroField
 		/// </summary>
-		public override byte SubCode { get { return 1; } }
+		public override byte SubCode { get { return (byte)RezeroCollaborationEventSubCode.EnterField; } }
 
 		/// <summary>
 		/// Toram.Common.Events.Room.GameEvent.Collaboration.Rezero.EnterRezeroField

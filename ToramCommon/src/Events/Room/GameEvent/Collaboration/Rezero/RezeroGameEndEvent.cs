@@ -64,7 +64,7 @@ namespace Toram.Common.Events.Room.GameEvent.Collaboration.Rezero
         /// <summary>
         /// Toram.Common.Events.Room.GameEvent.Collaboration.Rezero.RezeroGameEndEvent
         /// </summary>
-        public override byte SubCode { get { return 5; } }
+        public override byte SubCode { get { return (byte)RezeroCollaborationEventSubCode.GameEnd; } }
 		/// <summary>
 		/// Toram.Common.Events.Room.GameEvent.Collaboration.Rezero.RezeroGameEndEvent
 		/// </summary>
