@@ -103,7 +103,7 @@ namespace Toram.Common.Operations.Mail {
 				source.Add((byte)ParameterKeyCode.Data, Compress.GetCompressBinary(BinaryBase.GetBinary(MailList)));
 			}
 			if ((object)RewardData != null) {
-				source.Add((byte)ParameterKeyCode.RewardData, (Dictionary<object, object>)RewardData.GetValue());
+				source.Add((byte)ParameterKeyCode.RewardData, RewardData.GetValue());
 			}
 			return source;
 		}

@@ -28,7 +28,7 @@ namespace Toram.Common.Operations.Xigncode
 
         public override byte Code
         {
-            get { return (byte)OperationCode.Xigncode; }
+            get { return OperationCode.Xigncode; }
         }
 
         public override byte SubCode
@@ -50,7 +50,7 @@ namespace Toram.Common.Operations.Xigncode
 
         public override byte Code
         {
-            get { return (byte)OperationCode.Xigncode; }
+            get { return OperationCode.Xigncode; }
         }
 
         public override byte SubCode

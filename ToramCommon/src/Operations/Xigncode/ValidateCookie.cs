@@ -13,7 +13,7 @@ namespace Toram.Common.Operations.Xigncode
 
         public override byte Code
         {
-            get { return (byte)OperationCode.Xigncode; }
+            get { return OperationCode.Xigncode; }
         }
 
         public override byte SubCode
@@ -53,7 +53,7 @@ namespace Toram.Common.Operations.Xigncode
 
         public override byte Code
         {
-            get { return (byte)OperationCode.Xigncode; }
+            get { return OperationCode.Xigncode; }
         }
 
         public override byte SubCode

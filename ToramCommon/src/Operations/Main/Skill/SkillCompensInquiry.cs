@@ -110,8 +110,8 @@ namespace Toram.Common.Operations.Main.Skill
         {
             Dictionary<byte, object> parameters = new Dictionary<byte, object>();
 
-				parameters.Add((byte)245, (byte)Type);
-				parameters.Add((byte)195, (byte)Value);
+				parameters.Add((byte)245, Type);
+				parameters.Add((byte)195, Value);
 			GetClass(parameters);
 
             return parameters;

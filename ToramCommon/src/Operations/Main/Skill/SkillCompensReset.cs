@@ -115,8 +115,8 @@ namespace Toram.Common.Operations.Main.Skill
 
         private void GetClass(Dictionary<byte, object> parameters)
         {
-			if (PrimaryStatus != null) parameters.Add((byte)69, (Dictionary<object, object>)PrimaryStatus.GetValue());
-			if (GameStatus != null) parameters.Add((byte)70, (Dictionary<object, object>)GameStatus.GetValue());
+			if (PrimaryStatus != null) parameters.Add((byte)69, PrimaryStatus.GetValue());
+			if (GameStatus != null) parameters.Add((byte)70, GameStatus.GetValue());
         }
 
         public override byte Code
