@@ -99,9 +99,7 @@ namespace Toram.Common.Operations.Mail {
 				source.Add((byte)ParameterKeyCode.DeliveryCount, this.DeliveryCount);
 			}
 			if (this.MailList != null && this.MailList.Length != 0) {
-				var data = BinaryBase.GetBinary(MailList);
-				var comp = Compress.GetCompressBinary(data);
-				source.Add((byte)ParameterKeyCode.Data, comp);
+				source.Add((byte)ParameterKeyCode.Data, Compress.GetCompressBinary(BinaryBase.GetBinary(MailList)));
 			}
 			return source;
 		}

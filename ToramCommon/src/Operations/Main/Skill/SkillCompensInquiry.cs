@@ -46,10 +46,7 @@ namespace Toram.Common.Operations.Main.Skill
 
         public override Dictionary<byte, object> GetPacket()
         {
-            Dictionary<byte, object> parameters = new Dictionary<byte, object>();
-
-
-            return parameters;
+            return new Dictionary<byte, object>();
         }
     }
 

@@ -49,8 +49,7 @@ namespace Toram.Common.Operations.Rooms.Lobby
         public override Dictionary<byte, object> GetPacket()
         {
             // The request body is only what the base class adds.
-            var ret = base.GetPacket();
-            return ret;
+            return base.GetPacket();
         }
     }
 }

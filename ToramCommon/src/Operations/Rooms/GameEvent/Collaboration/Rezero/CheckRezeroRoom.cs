@@ -50,8 +50,7 @@ namespace Toram.Common.Operations.Rooms.GameEvent.Collaboration.Rezero
         {
             // Only what the base class puts in the packet is sent. CheckRezeroRoomResponse uses
             // the same Code 253 and SubCode 105.
-            var ret = base.GetPacket();
-            return ret;
+            return base.GetPacket();
         }
     }
 }
