@@ -75,8 +75,8 @@ namespace Toram.Common.GameEvents.Collaboration.Rezero
                 var len = ms.ReadByte();
                 for (var i = 0; i < len; i++)
                 {
-                    byte Code = BinaryBase.ReadByte(ms);
-                    if ((DataCode)Code == DataCode.BattleHeldIndex)
+                    byte code = BinaryBase.ReadByte(ms);
+                    if ((DataCode)code == DataCode.BattleHeldIndex)
                     {
                         this.BattleHeldId = BinaryBase.ReadInt(ms);
                     }
@@ -84,7 +84,7 @@ namespace Toram.Common.GameEvents.Collaboration.Rezero
                     {
                         // An unknown code aborts the read because its value length is unknown and
                         // it cannot be skipped. Data holding more codes than this enum fails here.
-                        throw new Exception("Deserialize_Err:" + Code);
+                        throw new Exception("Deserialize_Err:" + code);
                     }
                 }
             }

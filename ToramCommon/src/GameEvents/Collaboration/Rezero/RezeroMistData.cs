@@ -69,12 +69,12 @@ namespace Toram.Common.GameEvents.Collaboration.Rezero
                     // If the key is present with a null value, PositionList becomes an empty list.
                     // If the key is absent, PositionList keeps its prior value, which is null on a
                     // new instance.
-                    var item = ((byte[])parameters[213]);
+                    var binary = (byte[])parameters[213];
                     List<short[]> positions = new List<short[]>();
 
-                    if (item != null)
+                    if (binary != null)
                     {
-                        using (var stream = new MemoryStream(item))
+                        using (var stream = new MemoryStream(binary))
                         {
                             // A zero or negative count produces an empty list.
                             var size = BinaryBase.ReadShort(stream);
