@@ -23,7 +23,7 @@ namespace Toram.Common.Events.Room.GameEvent.Collaboration.Rezero
         /// <summary>
         /// ゲーム終了タイプ
         /// </summary>
-        [PacketClass(Code = 245)]
+        [PacketClass(Code = (byte)ParameterCode.Type)]
 		public byte GameEndType { get; set; }
 
         /// <summary>
@@ -76,7 +76,7 @@ namespace Toram.Common.Events.Room.GameEvent.Collaboration.Rezero
         {
             // GameEndType and ScriptRetval are always sent. The remaining fields are optional.
             var ret = base.GetPacket();
-            ret.Add(245, this.GameEndType);
+            ret.Add((byte)ParameterCode.Type, this.GameEndType);
             ret.Add(195, this.ScriptRetval);
             // Zero values are omitted, and the receiver then keeps its default of 0. For example,
             // Point 0 means no key 205, and Point reads back as 0. Zero and absent therefore
@@ -100,7 +100,7 @@ namespace Toram.Common.Events.Room.GameEvent.Collaboration.Rezero
             {
                 // Keys 245 and 195 are required. If either is missing or wrongly typed, the parse
                 // returns false.
-                this.GameEndType = (byte)parameters[245];
+                this.GameEndType = (byte)parameters[(byte)ParameterCode.Type];
                 this.ScriptRetval = (short)parameters[195];
                 // Optional keys that are absent leave their fields at the current value, which is
                 // 0 or null on a new instance.

@@ -26,7 +26,7 @@ namespace Toram.Common.Events.Room.GameEvent.Collaboration.Rezero
 		[PacketClass(Code = 0x2C, IsOptional = true)]
 		public byte ActionState { get; set; }
 
-		[PacketClass(Code = 0xF5, IsOptional = true)]
+		[PacketClass(Code = (byte)ParameterCode.Type, IsOptional = true)]
 		public byte AttackPosType { get; set; }
 
 		
@@ -86,7 +86,7 @@ namespace Toram.Common.Events.Room.GameEvent.Collaboration.Rezero
 
 			// AttackPosType is written unconditionally because SetValue reads key 0xF5 without a
 			// ContainsKey check.
-			ret.Add(0xF5, this.AttackPosType);
+			ret.Add((byte)ParameterCode.Type, this.AttackPosType);
 
 			
 			if (this.Position != null)
@@ -143,7 +143,7 @@ namespace Toram.Common.Events.Room.GameEvent.Collaboration.Rezero
 
 				// There is no presence check here. A packet without 0xF5 throws, and the catch
 				// marks the whole update invalid.
-				this.AttackPosType = (byte)parameters[0xF5];
+				this.AttackPosType = (byte)parameters[(byte)ParameterCode.Type];
 
 				
 				if (parameters.ContainsKey(0xD5))
