@@ -97,11 +97,11 @@ namespace Toram.Common.Operations.Main.Skill
 
         // 変数【プライマリステータス】
 		[UnityHash(Code = 69, IsOptional = true)]
-		public Toram.Common.Parameters.PrimaryStatusData PrimaryStatus { get; set; }
+		public PrimaryStatusData PrimaryStatus { get; set; }
 
         // 変数【ゲーム内ステータス】
 		[UnityHash(Code = 70, IsOptional = true)]
-		public Toram.Common.Parameters.GameStatusData GameStatus { get; set; }
+		public GameStatusData GameStatus { get; set; }
 
         // 変数【習得スキルリスト】
 		[UnityHash(Code = 102, IsOptional = true)]
@@ -109,8 +109,8 @@ namespace Toram.Common.Operations.Main.Skill
 
         private void SetClass(Dictionary<byte, object> parameters)
         {
-			if (parameters.ContainsKey(69) == true){ PrimaryStatus = new Toram.Common.Parameters.PrimaryStatusData((Dictionary<object, object>)parameters[(byte)69]); }
-			if (parameters.ContainsKey(70) == true){ GameStatus = new Toram.Common.Parameters.GameStatusData((Dictionary<object, object>)parameters[(byte)70]); }
+			if (parameters.ContainsKey(69) == true){ PrimaryStatus = new PrimaryStatusData((Dictionary<object, object>)parameters[(byte)69]); }
+			if (parameters.ContainsKey(70) == true){ GameStatus = new GameStatusData((Dictionary<object, object>)parameters[(byte)70]); }
         }
 
         private void GetClass(Dictionary<byte, object> parameters)

@@ -53,7 +53,7 @@ namespace Toram.Common.Operations.Rooms.Lobby
                 // Key 47 must hold a short array of unchecked length.
                 if (parameters.ContainsKey(47)) { this.Position = (short[])parameters[47]; }
                 if (parameters.ContainsKey(48)) { this.Rotation = (short)parameters[48]; }
-                if (parameters.ContainsKey(2)) { this.EmergencyPositionData = new Parameters.EmergencyPositionData((Dictionary<object, object>)parameters[2]); }
+                if (parameters.ContainsKey(2)) { this.EmergencyPositionData = new EmergencyPositionData((Dictionary<object, object>)parameters[2]); }
                 return true;
             }
             catch
