@@ -44,7 +44,7 @@ namespace Toram.Gm.Operations
 
 		public override byte Code
 		{
-			get { return 15; }
+			get { return (byte)GmOperationCode.SetDungeonFloor; }
 		}
 
 		public override bool SetValue(Dictionary<object, object> parameters)

@@ -16,7 +16,7 @@ namespace Toram.Gm.Operations
         {
         }
 
-        public override byte Code { get { return 255; } }
+        public override byte Code { get { return (byte)GmOperationCode.Command; } }
 
         /// <summary>
         /// アバターのユニークID

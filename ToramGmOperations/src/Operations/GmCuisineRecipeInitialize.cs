@@ -17,7 +17,7 @@ namespace Toram.Gm.Operations
 
 		public override byte Code
 		{
-			get{ return 72; }
+			get{ return (byte)GmOperationCode.CuisineRecipeInitialize; }
 		}
 		public override bool SetValue(Dictionary<object, object> parameters)
 		{ 

@@ -24,7 +24,7 @@ namespace Toram.Gm.Operations
 
 		public override byte Code
 		{
-			get { return 78; }
+			get { return (byte)GmOperationCode.ExchangeSetPoint; }
 		}
 
 		/// <summary>

@@ -31,7 +31,7 @@ namespace Toram.Gm.Operations
         [UnityHash(Code = 0x12)]
         public Dictionary<byte, object> Parameters { get; set; }
 
-        public override byte Code { get { return 23; } }
+        public override byte Code { get { return (byte)GmOperationCode.GameEventDateUpdate; } }
 
         public override bool SetValue(Dictionary<object, object> parameters)
         {

@@ -19,7 +19,7 @@ namespace Toram.Gm.Operations
         [UnityHash(Code = 0x01)]
         public int AvatarUuid { get; set; }
 
-        public override byte Code { get { return 24; } }
+        public override byte Code { get { return (byte)GmOperationCode.GameEventInit; } }
 
         public override bool SetValue(Dictionary<object, object> parameters)
         {

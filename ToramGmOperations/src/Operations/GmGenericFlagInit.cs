@@ -19,7 +19,7 @@ namespace Toram.Gm.Operations
         [UnityHash(Code = 0x2b)]
         public byte FlagId { get; set; }
 
-        public override byte Code { get { return 17; } }
+        public override byte Code { get { return (byte)GmOperationCode.GenericFlagInit; } }
 
         public override bool SetValue(Dictionary<object, object> parameters)
         {

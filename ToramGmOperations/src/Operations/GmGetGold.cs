@@ -13,7 +13,7 @@ namespace Toram.Gm.Operations
         {
         }
 
-        public override byte Code { get { return 5; } }
+        public override byte Code { get { return (byte)GmOperationCode.GetGold; } }
 
         /// <summary>
         /// 獲得金額

@@ -14,7 +14,7 @@ namespace Toram.Gm.Operations
         {
         }
 
-        public override byte Code { get { return 1; } }
+        public override byte Code { get { return (byte)GmOperationCode.GetItem; } }
 
         /// <summary>
         /// アイテムID

@@ -25,7 +25,7 @@ namespace Toram.Gm.Operations
         [UnityHash(Code = 0x5c)]
         public byte ItemNum { get; set; }
 
-        public override byte Code { get { return 28; } }
+        public override byte Code { get { return (byte)GmOperationCode.GetOrbItem; } }
 
         public override bool SetValue(Dictionary<object, object> parameters)
         {

@@ -13,7 +13,7 @@ namespace Toram.Gm.Operations
         {
         }
 
-        public override byte Code { get { return 3; } }
+        public override byte Code { get { return (byte)GmOperationCode.GetSkillPoint; } }
 
         /// <summary>
         /// スキルポイント

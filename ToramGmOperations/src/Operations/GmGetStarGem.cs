@@ -16,7 +16,7 @@ namespace Toram.Gm.Operations
         public short SkillId { get; set; }
         public byte SkillLv { get; set; }
 
-        public override byte Code { get { return 55; } }
+        public override byte Code { get { return (byte)GmOperationCode.GetStarGem; } }
 
         public override bool SetValue(Dictionary<object, object> parameters)
         {

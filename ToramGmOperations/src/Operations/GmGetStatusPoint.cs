@@ -13,7 +13,7 @@ namespace Toram.Gm.Operations
         {
         }
 
-        public override byte Code { get { return 2; } }
+        public override byte Code { get { return (byte)GmOperationCode.GetStatusPoint; } }
 
         /// <summary>
         /// ステータスポイント

@@ -19,7 +19,7 @@ namespace Toram.Gm.Operations
         [UnityHash(Code = 0xc3)]
         public int Ticket { get; set; }
 
-        public override byte Code { get { return 25; } }
+        public override byte Code { get { return (byte)GmOperationCode.GetTicket; } }
 
         public override bool SetValue(Dictionary<object, object> parameters)
         {

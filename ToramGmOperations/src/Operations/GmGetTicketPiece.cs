@@ -19,7 +19,7 @@ namespace Toram.Gm.Operations
         [UnityHash(Code = 0xf7)]
         public int TicketPiece { get; set; }
 
-        public override byte Code { get { return 26; } }
+        public override byte Code { get { return (byte)GmOperationCode.GetTicketPiece; } }
 
         public override bool SetValue(Dictionary<object, object> parameters)
         {

@@ -14,7 +14,7 @@ namespace Toram.Gm.Operations
         {
         }
 
-        public override byte Code { get { return 18; } }
+        public override byte Code { get { return (byte)GmOperationCode.GetUserLocation; } }
 
         /// <summary>
         /// 対象キャラのアーキタイプID

@@ -19,7 +19,7 @@ namespace Toram.Gm.Operations
         [UnityHash(Code = 0x24)]
         public short Luck { get; set; }
 
-        public override byte Code { get { return 12; } }
+        public override byte Code { get { return (byte)GmOperationCode.Greed; } }
 
         public override bool SetValue(Dictionary<object, object> parameters)
         {

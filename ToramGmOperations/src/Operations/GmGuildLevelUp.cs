@@ -25,7 +25,7 @@ namespace Toram.Gm.Operations
         [UnityHash(Code = 0x1d)]
         public short Level { get; set; }
 
-        public override byte Code { get { return 16; } }
+        public override byte Code { get { return (byte)GmOperationCode.GuildLevelUp; } }
 
         public override bool SetValue(Dictionary<object, object> parameters)
         {

@@ -13,7 +13,7 @@ namespace Toram.Gm.Operations
         {
         }
 
-        public override byte Code { get { return 37; } }
+        public override byte Code { get { return (byte)GmOperationCode.HouseInitialize; } }
 
         public override bool SetValue(Dictionary<object, object> parameters)
         {

@@ -17,7 +17,7 @@ namespace Toram.Gm.Operations
 
         public override byte Code
         {
-            get { return 87; }
+            get { return (byte)GmOperationCode.HouseInitializeObject; }
         }
 
 		#region パラメータ

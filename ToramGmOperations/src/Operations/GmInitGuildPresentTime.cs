@@ -19,7 +19,7 @@ namespace Toram.Gm.Operations
         [UnityHash(Code = 0xdb)]
         public int GuildId { get; set; }
 
-        public override byte Code { get { return 75; } }
+        public override byte Code { get { return (byte)GmOperationCode.InitGuildPresentTime; } }
 
         public override Dictionary<object, object> GetValue()
         {

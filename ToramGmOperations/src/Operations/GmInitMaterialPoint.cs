@@ -13,7 +13,7 @@ namespace Toram.Gm.Operations
         {
         }
 
-        public override byte Code { get { return 66; } }
+        public override byte Code { get { return (byte)GmOperationCode.InitMaterialPoint; } }
 
         public override Dictionary<object, object> GetValue()
         {

@@ -13,7 +13,7 @@ namespace Toram.Gm.Operations
         {
         }
 
-        public override byte Code { get { return 22; } }
+        public override byte Code { get { return (byte)GmOperationCode.Invisible; } }
 
         /// <summary>
         /// 透明化

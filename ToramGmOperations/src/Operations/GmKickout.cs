@@ -13,7 +13,7 @@ namespace Toram.Gm.Operations
         {
         }
 
-        public override byte Code { get { return 21; } }
+        public override byte Code { get { return (byte)GmOperationCode.Kickout; } }
 
         /// <summary>
         /// 対象キャラのアーキタイプID

@@ -19,7 +19,7 @@ namespace Toram.Gm.Operations
         [UnityHash(Code = 0xc4)]
         public int Day { get; set; }
 
-        public override byte Code { get { return 10; } }
+        public override byte Code { get { return (byte)GmOperationCode.LoginRollback; } }
 
         public override bool SetValue(Dictionary<object, object> parameters)
         {

@@ -42,7 +42,7 @@ namespace Toram.Gm.Operations
 		}
         public override byte Code
         {
-            get{ return 56; }
+            get{ return (byte)GmOperationCode.MiniGameEnter; }
         }
 
 

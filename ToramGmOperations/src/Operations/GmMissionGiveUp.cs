@@ -24,7 +24,7 @@ namespace Toram.Gm.Operations
 
 		public override byte Code
 		{
-			get { return 8; }
+			get { return (byte)GmOperationCode.MissionGiveUp; }
 		}
 
 		public override bool SetValue(Dictionary<object, object> parameters)

@@ -26,7 +26,7 @@ namespace Toram.Gm.Operations
 
 		public override byte Code
 		{
-			get{ return 46; }
+			get{ return (byte)GmOperationCode.PetAffinity; }
 		}
 
 		public override bool SetValue(Dictionary<object, object> parameters)

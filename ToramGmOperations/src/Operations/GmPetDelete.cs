@@ -18,7 +18,7 @@ namespace Toram.Gm.Operations
 
 		public override byte Code
 		{
-			get{ return 43; }
+			get{ return (byte)GmOperationCode.PetDelete; }
 		}
 	
 

@@ -17,7 +17,7 @@ namespace Toram.Gm.Operations
 
 		public override byte Code
 		{
-			get{ return 48; }
+			get{ return (byte)GmOperationCode.PetIgnoringSatiety; }
 		}
 	
 

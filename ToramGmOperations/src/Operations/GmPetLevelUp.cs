@@ -26,7 +26,7 @@ namespace Toram.Gm.Operations
 
 		public override byte Code
 		{
-			get{ return 42; }
+			get{ return (byte)GmOperationCode.PetLevelUp; }
 		}
 
 		public override bool SetValue(Dictionary<object, object> parameters)

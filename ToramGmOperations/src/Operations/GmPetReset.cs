@@ -27,7 +27,7 @@ namespace Toram.Gm.Operations
 
 		public override byte Code
 		{
-			get{ return 49; }
+			get{ return (byte)GmOperationCode.PetReset; }
 		}
 
 		public override bool SetValue(Dictionary<object, object> parameters)

@@ -30,7 +30,7 @@ namespace Toram.Gm.Operations
 
 		public override byte Code
 		{
-			get{ return 44; }
+			get{ return (byte)GmOperationCode.PetSkillAddExp; }
 		}
 
 		public override bool SetValue(Dictionary<object, object> parameters)

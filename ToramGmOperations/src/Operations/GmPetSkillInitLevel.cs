@@ -30,7 +30,7 @@ namespace Toram.Gm.Operations
 
 		public override byte Code
 		{
-			get{ return 45; }
+			get{ return (byte)GmOperationCode.PetSkillInitLevel; }
 		}
 
 		public override bool SetValue(Dictionary<object, object> parameters)

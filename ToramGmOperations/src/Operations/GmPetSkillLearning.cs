@@ -34,7 +34,7 @@ namespace Toram.Gm.Operations
 
 		public override byte Code
 		{
-			get{ return 39; }
+			get{ return (byte)GmOperationCode.PetSkillLearning; }
 		}
 
 		public override bool SetValue(Dictionary<object, object> parameters)

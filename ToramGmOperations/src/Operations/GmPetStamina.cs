@@ -26,7 +26,7 @@ namespace Toram.Gm.Operations
 
 		public override byte Code
 		{
-			get{ return 47; }
+			get{ return (byte)GmOperationCode.PetStamina; }
 		}
 
 		public override bool SetValue(Dictionary<object, object> parameters)

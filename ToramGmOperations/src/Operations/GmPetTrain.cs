@@ -26,7 +26,7 @@ namespace Toram.Gm.Operations
 
 		public override byte Code
 		{
-			get{ return 50; }
+			get{ return (byte)GmOperationCode.PetTrain; }
 		}
 
 		public override bool SetValue(Dictionary<object, object> parameters)

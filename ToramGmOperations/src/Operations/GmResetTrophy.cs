@@ -15,7 +15,7 @@ namespace Toram.Gm.Operations
 
         public override byte Code
         {
-            get { return 77; }
+            get { return (byte)GmOperationCode.ResetTrophy; }
         }
 
         public override Dictionary<object, object> GetValue()

@@ -33,7 +33,7 @@ namespace Toram.Gm.Operations
 
         public override byte Code
         {
-            get { return 31; }
+            get { return (byte)GmOperationCode.RoomRandom; }
         }
 
         public override bool SetValue(Dictionary<object, object> parameters)

@@ -17,7 +17,7 @@ namespace Toram.Gm.Operations
 
         public override byte Code
         {
-            get { return 85; }
+            get { return (byte)GmOperationCode.SetProficiency; }
         }
 
 		#region パラメータ

@@ -23,7 +23,7 @@ namespace Toram.Gm.Operations
         
         public override byte Code
         {
-            get { return 7; }
+            get { return (byte)GmOperationCode.SkillLearning; }
         }
         
         /// <summary>

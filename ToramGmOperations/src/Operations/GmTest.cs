@@ -31,7 +31,7 @@ namespace Toram.Gm.Operations
 
         public override byte Code
         {
-            get{ return 13; }
+            get{ return (byte)GmOperationCode.Test; }
         }
 
         public override bool SetValue(Dictionary<object, object> parameters)

@@ -40,7 +40,7 @@ namespace Toram.Gm.Operations
 
         public override byte Code
         {
-            get { return 58; }
+            get { return (byte)GmOperationCode.TreasureHistoryInitialize; }
         }
 
         public override bool SetValue(Dictionary<object, object> parameters)

@@ -16,7 +16,7 @@ namespace Toram.Gm.Operations
 
         public override byte Code
         {
-            get { return 82; }
+            get { return (byte)GmOperationCode.TreasureHuntTrialPointMax; }
         }
 
         public override Dictionary<object, object> GetValue()

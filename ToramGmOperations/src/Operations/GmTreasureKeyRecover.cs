@@ -15,7 +15,7 @@ namespace Toram.Gm.Operations
 
         public override byte Code
         {
-            get{ return 59; }
+            get{ return (byte)GmOperationCode.TreasureKeyRecover; }
         }
 
 		/// <summary>

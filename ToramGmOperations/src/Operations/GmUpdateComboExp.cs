@@ -23,7 +23,7 @@ namespace Toram.Gm.Operations
 		
 		public override byte Code
 		{
-			get { return 30; }
+			get { return (byte)GmOperationCode.UpdateComboExp; }
 		}
 	        /// <summary>
 	        /// 設定する経験値

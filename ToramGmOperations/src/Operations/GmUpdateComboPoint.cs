@@ -23,7 +23,7 @@ namespace Toram.Gm.Operations
 		
 		public override byte Code
 		{
-			get { return 11; }
+			get { return (byte)GmOperationCode.UpdateComboPoint; }
 		}
 
         [UnityHashAttribute(Code = (byte)221)]

@@ -21,7 +21,7 @@ namespace Toram.Gm.Operations
 
         public override byte Code
         {
-            get { return 4; }
+            get { return (byte)GmOperationCode.UpdateLevel; }
         }
         /// <summary>
         /// ユーザーのレベル

@@ -23,7 +23,7 @@ namespace Toram.Gm.Operations
 
 		public override byte Code
 		{
-			get{ return 6; }
+			get{ return (byte)GmOperationCode.GmWarp; }
 		}
 
 		/// <summary>
@@ -130,7 +130,7 @@ namespace Toram.Gm.Operations
 
 		public override byte Code
 		{
-			get { return 14; }
+			get { return (byte)GmOperationCode.GetOrbShard; }
 		}
 		/// <summary>
 		/// 設定するオーブのかけら数
