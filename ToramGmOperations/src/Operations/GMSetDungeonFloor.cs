@@ -51,8 +51,8 @@ namespace Toram.Gm.Operations
 		{ 
 			try
 			{ 
-				FloorDepth = (short)parameters[(byte)(byte)240];
-				TargetType = (byte)parameters[(byte)(byte)164];
+				FloorDepth = (short)parameters[(byte)240];
+				TargetType = (byte)parameters[(byte)164];
 				return true;
 			}
 			catch
@@ -64,8 +64,8 @@ namespace Toram.Gm.Operations
 		public override Dictionary<object, object> GetValue()
 		{
 			Dictionary<object, object> data = new Dictionary<object, object>(); 
-			data.Add((byte)(byte)240, this.FloorDepth);
-			data.Add((byte)(byte)164, this.TargetType);
+			data.Add((byte)240, this.FloorDepth);
+			data.Add((byte)164, this.TargetType);
 			return data;
 		}
 	}

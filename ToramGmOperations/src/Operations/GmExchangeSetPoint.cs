@@ -30,7 +30,7 @@ namespace Toram.Gm.Operations
 		/// <summary>
 		/// 交換IDの設定
 		/// </summary>
-		[UnityHashAttribute(Code = (byte)200)]
+		[UnityHashAttribute(Code = (byte)GmParameterKeys.ExchId)]
 		public short ExchId
 		{
 			get;
@@ -60,9 +60,9 @@ namespace Toram.Gm.Operations
 		{
 			try
 			{
-				ExchId = (short)parameters[(byte)(byte)200];
-				Point = (int)parameters[(byte)(byte)205];
-				UsedTotalPoint = (int)parameters[(byte)(byte)221];
+				ExchId = (short)parameters[(byte)GmParameterKeys.ExchId];
+				Point = (int)parameters[(byte)205];
+				UsedTotalPoint = (int)parameters[(byte)221];
 				return true;
 			}
 			catch
@@ -73,9 +73,9 @@ namespace Toram.Gm.Operations
 		public override Dictionary<object, object> GetValue()
 		{
 			Dictionary<object, object> data = new Dictionary<object, object>();
-			data.Add((byte)(byte)200, this.ExchId);
-			data.Add((byte)(byte)205, this.Point);
-			data.Add((byte)(byte)221, this.UsedTotalPoint);
+			data.Add((byte)GmParameterKeys.ExchId, this.ExchId);
+			data.Add((byte)205, this.Point);
+			data.Add((byte)221, this.UsedTotalPoint);
 			return data;
 		}
 	}

@@ -41,7 +41,7 @@ namespace Toram.Gm.Operations
         { 
             try
             {
-				Gold = (int)parameters[(byte)(byte)28];
+				Gold = (int)parameters[(byte)28];
 				return true;
             }
             catch 

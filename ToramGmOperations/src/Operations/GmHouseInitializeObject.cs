@@ -35,7 +35,7 @@ namespace Toram.Gm.Operations
 			Dictionary<object, object> data = new Dictionary<object, object>();
 
 			if (Type != 0) {
-				data.Add((byte)(byte)245, Type);
+				data.Add((byte)245, Type);
 			}
 			return data;
 		}
@@ -44,8 +44,8 @@ namespace Toram.Gm.Operations
         { 
             try 
             {
-				if (parameters.ContainsKey((byte)(byte)245)) {
-					Type = (byte)parameters[(byte)(byte)245];
+				if (parameters.ContainsKey((byte)245)) {
+					Type = (byte)parameters[(byte)245];
 				}
 				return true;
             }

@@ -30,14 +30,14 @@ namespace Toram.Gm.Operations
 
         private void SetClass( Dictionary<object,object> parameters )
         {
-            if (parameters.ContainsKey((byte)(byte)2)) {
-                EmergencyPositionData = new global::Toram.Common.Parameters.EmergencyPositionData((Dictionary<object,object>)parameters[(byte)(byte)2]);
+            if (parameters.ContainsKey((byte)2)) {
+                EmergencyPositionData = new global::Toram.Common.Parameters.EmergencyPositionData((Dictionary<object,object>)parameters[(byte)2]);
             }
         }
         private void GetClass( Dictionary<object,object> parameters )
         {
             if (EmergencyPositionData != null) {
-                parameters.Add((byte)(byte)2, EmergencyPositionData.GetValue());
+                parameters.Add((byte)2, EmergencyPositionData.GetValue());
             }
 		}
         public override byte Code
@@ -50,8 +50,8 @@ namespace Toram.Gm.Operations
         { 
             try
             {
-                FieldId = (int)parameters[(byte)(byte)3];
-                MemberMax = (int)parameters[(byte)(byte)4];
+                FieldId = (int)parameters[(byte)3];
+                MemberMax = (int)parameters[(byte)4];
                 SetClass(parameters);
                 return true;
             }
@@ -66,8 +66,8 @@ namespace Toram.Gm.Operations
         {
             Dictionary<object,object> data = new Dictionary<object,object>();
 
-            data.Add((byte)(byte)3, this.FieldId);
-            data.Add((byte)(byte)4, this.MemberMax);
+            data.Add((byte)3, this.FieldId);
+            data.Add((byte)4, this.MemberMax);
             GetClass(data);
             return data;
         }

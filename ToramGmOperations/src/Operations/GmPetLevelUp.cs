@@ -33,8 +33,8 @@ namespace Toram.Gm.Operations
 		{ 
 			try
 			{
-				PetUuid = (long)parameters[(byte)(byte)184];
-				Level = (short)parameters[(byte)(byte)29];
+				PetUuid = (long)parameters[(byte)184];
+				Level = (short)parameters[(byte)29];
 				return true;
 			}
 			catch
@@ -47,8 +47,8 @@ namespace Toram.Gm.Operations
 		{
 			Dictionary<object,object> data = new Dictionary<object,object>();
 
-			data.Add((byte)(byte)184, this.PetUuid);
-			data.Add((byte)(byte)29, this.Level);
+			data.Add((byte)184, this.PetUuid);
+			data.Add((byte)29, this.Level);
 			return data;
 		}
 	}

@@ -34,7 +34,7 @@ namespace Toram.Gm.Operations
 		{ 
 			try
 			{
-				PetUuid = (long)parameters[(byte)(byte)184];
+				PetUuid = (long)parameters[(byte)184];
 				return true;
 			}
 			catch
@@ -47,7 +47,7 @@ namespace Toram.Gm.Operations
 		{
 			Dictionary<object,object> data = new Dictionary<object,object>();
 
-			data.Add((byte)(byte)184, this.PetUuid);
+			data.Add((byte)184, this.PetUuid);
 			return data;
 		}
 	}

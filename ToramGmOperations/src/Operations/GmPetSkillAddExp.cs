@@ -37,9 +37,9 @@ namespace Toram.Gm.Operations
 		{ 
 			try
 			{
-				PetUuid = (long)parameters[(byte)(byte)184];
-				SkillNo = (byte)parameters[(byte)(byte)210];
-				Exp = (int)parameters[(byte)(byte)27];
+				PetUuid = (long)parameters[(byte)184];
+				SkillNo = (byte)parameters[(byte)210];
+				Exp = (int)parameters[(byte)GmParameterKeys.Exp];
 				return true;
 			}
 			catch
@@ -52,9 +52,9 @@ namespace Toram.Gm.Operations
 		{
 			Dictionary<object,object> data = new Dictionary<object,object>();
 
-			data.Add((byte)(byte)184, this.PetUuid);
-			data.Add((byte)(byte)210, this.SkillNo);
-			data.Add((byte)(byte)27, this.Exp);
+			data.Add((byte)184, this.PetUuid);
+			data.Add((byte)210, this.SkillNo);
+			data.Add((byte)GmParameterKeys.Exp, this.Exp);
 			return data;
 		}
 	}

@@ -37,9 +37,9 @@ namespace Toram.Gm.Operations
 		{ 
 			try
 			{
-				PetUuid = (long)parameters[(byte)(byte)184];
-				SkillNo = (byte)parameters[(byte)(byte)210];
-				InitLevel = (byte)parameters[(byte)(byte)29];
+				PetUuid = (long)parameters[(byte)184];
+				SkillNo = (byte)parameters[(byte)210];
+				InitLevel = (byte)parameters[(byte)29];
 				return true;
 			}
 			catch
@@ -52,9 +52,9 @@ namespace Toram.Gm.Operations
 		{
 			Dictionary<object,object> data = new Dictionary<object,object>();
 
-			data.Add((byte)(byte)184, this.PetUuid);
-			data.Add((byte)(byte)210, this.SkillNo);
-			data.Add((byte)(byte)29, this.InitLevel);
+			data.Add((byte)184, this.PetUuid);
+			data.Add((byte)210, this.SkillNo);
+			data.Add((byte)29, this.InitLevel);
 			return data;
 		}
 	}

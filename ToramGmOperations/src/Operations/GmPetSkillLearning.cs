@@ -41,10 +41,10 @@ namespace Toram.Gm.Operations
 		{ 
 			try
 			{
-				PetUuid = (long)parameters[(byte)(byte)184];
-				SkillNo = (byte)parameters[(byte)(byte)210];
-				SkillId = (int)parameters[(byte)(byte)90];
-				MotionId = (byte)parameters[(byte)(byte)113];
+				PetUuid = (long)parameters[(byte)184];
+				SkillNo = (byte)parameters[(byte)210];
+				SkillId = (int)parameters[(byte)90];
+				MotionId = (byte)parameters[(byte)113];
 				return true;
 			}
 			catch
@@ -57,10 +57,10 @@ namespace Toram.Gm.Operations
 		{
 			Dictionary<object,object> data = new Dictionary<object,object>();
 
-			data.Add((byte)(byte)184, this.PetUuid);
-			data.Add((byte)(byte)210, this.SkillNo);
-			data.Add((byte)(byte)90, this.SkillId);
-			data.Add((byte)(byte)113, this.MotionId);
+			data.Add((byte)184, this.PetUuid);
+			data.Add((byte)210, this.SkillNo);
+			data.Add((byte)90, this.SkillId);
+			data.Add((byte)113, this.MotionId);
 			return data;
 		}
 	}

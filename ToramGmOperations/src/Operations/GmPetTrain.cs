@@ -33,8 +33,8 @@ namespace Toram.Gm.Operations
 		{ 
 			try
 			{
-				PetUuid = (long)parameters[(byte)(byte)184];
-				Train = (short)parameters[(byte)(byte)195];
+				PetUuid = (long)parameters[(byte)184];
+				Train = (short)parameters[(byte)195];
 				return true;
 			}
 			catch
@@ -47,8 +47,8 @@ namespace Toram.Gm.Operations
 		{
 			Dictionary<object,object> data = new Dictionary<object,object>();
 
-			data.Add((byte)(byte)184, this.PetUuid);
-			data.Add((byte)(byte)195, this.Train);
+			data.Add((byte)184, this.PetUuid);
+			data.Add((byte)195, this.Train);
 			return data;
 		}
 	}

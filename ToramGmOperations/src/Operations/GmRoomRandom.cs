@@ -40,8 +40,8 @@ namespace Toram.Gm.Operations
         { 
             try 
             {
-                if (parameters.ContainsKey((byte)(byte)43)) {
-                    IsRandom = (bool)parameters[(byte)(byte)43];
+                if (parameters.ContainsKey((byte)43)) {
+                    IsRandom = (bool)parameters[(byte)43];
                 }
                 return true;
             }
@@ -55,7 +55,7 @@ namespace Toram.Gm.Operations
         {
             Dictionary<object, object> data = new Dictionary<object, object>();
 
-            data.Add((byte)(byte)43, this.IsRandom);
+            data.Add((byte)43, this.IsRandom);
             return data;
         }
     }

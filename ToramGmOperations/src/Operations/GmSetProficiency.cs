@@ -49,8 +49,8 @@ namespace Toram.Gm.Operations
         { 
             try
             {
-				Type = (byte)parameters[(byte)(byte)245];
-				Value = (int)parameters[(byte)(byte)195];
+				Type = (byte)parameters[(byte)245];
+				Value = (int)parameters[(byte)195];
 				return true;
             }
             catch 

@@ -50,8 +50,8 @@ namespace Toram.Gm.Operations
         { 
             try 
             {
-                SkillTreeType = (byte)parameters[(byte)(byte)103];
-                SkillTreeLevel = (byte)parameters[(byte)(byte)104];
+                SkillTreeType = (byte)parameters[(byte)103];
+                SkillTreeLevel = (byte)parameters[(byte)104];
                 return true;
             }
             catch 
@@ -64,8 +64,8 @@ namespace Toram.Gm.Operations
         {
             Dictionary<object, object> data = new Dictionary<object, object>();
             
-            data.Add((byte)(byte)103, this.SkillTreeType);
-            data.Add((byte)(byte)104, this.SkillTreeLevel);
+            data.Add((byte)103, this.SkillTreeType);
+            data.Add((byte)104, this.SkillTreeLevel);
             return data;
         }
     }

@@ -38,9 +38,9 @@ namespace Toram.Gm.Operations
         { 
             try
             {
-                TestCode = (byte)parameters[(byte)(byte)17];
-                if (parameters.ContainsKey((byte)(byte)18)) {
-                    Params = (Dictionary<byte, System.Object>)parameters[(byte)(byte)18];
+                TestCode = (byte)parameters[(byte)17];
+                if (parameters.ContainsKey((byte)18)) {
+                    Params = (Dictionary<byte, System.Object>)parameters[(byte)18];
                 }
                 return true;
             }
@@ -54,9 +54,9 @@ namespace Toram.Gm.Operations
         {
             Dictionary<object,object> data = new Dictionary<object,object>();
 
-            data.Add((byte)(byte)17, this.TestCode);
+            data.Add((byte)17, this.TestCode);
             if (Params != null) {
-                data.Add((byte)(byte)18, this.Params);
+                data.Add((byte)18, this.Params);
             }
             return data;
         }

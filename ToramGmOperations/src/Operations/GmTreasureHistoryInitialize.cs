@@ -47,8 +47,8 @@ namespace Toram.Gm.Operations
         {
             try
             {
-                TreasureInitFlag = (bool)parameters[(byte)(byte)80];
-                DropInitFlag = (bool)parameters[(byte)(byte)87];
+                TreasureInitFlag = (bool)parameters[(byte)80];
+                DropInitFlag = (bool)parameters[(byte)87];
                 return true;
             }
             catch
@@ -61,8 +61,8 @@ namespace Toram.Gm.Operations
         {
             Dictionary<object,object> data = new Dictionary<object,object>();
 
-            data.Add((byte)(byte)80, this.TreasureInitFlag);
-            data.Add((byte)(byte)87, this.DropInitFlag);
+            data.Add((byte)80, this.TreasureInitFlag);
+            data.Add((byte)87, this.DropInitFlag);
             return data;
         }
     }

@@ -32,7 +32,7 @@ namespace Toram.Gm.Operations
 		{
 			try
 			{
-				RecoverKeyNum = (byte)parameters[(byte)(byte)253];
+				RecoverKeyNum = (byte)parameters[(byte)253];
 				return true;
 			}
 			catch
@@ -45,7 +45,7 @@ namespace Toram.Gm.Operations
 		{
 			Dictionary<object,object> data = new Dictionary<object,object>();
 
-			data.Add((byte)(byte)253, this.RecoverKeyNum);
+			data.Add((byte)253, this.RecoverKeyNum);
 
 			return data;
 		}

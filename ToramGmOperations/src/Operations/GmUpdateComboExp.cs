@@ -40,7 +40,7 @@ namespace Toram.Gm.Operations
 		{ 
 			try 
 			{
-                ComboExp = (int)parameters[(byte)(byte)222];	
+                ComboExp = (int)parameters[(byte)222];	
 				return true;
 			}
 			catch 
@@ -53,7 +53,7 @@ namespace Toram.Gm.Operations
 		{
             Dictionary<object,object> data = new Dictionary<object,object>();
             
-            data.Add((byte)(byte)222, this.ComboExp);	
+            data.Add((byte)222, this.ComboExp);	
             
             return data;
 		}	

@@ -38,7 +38,7 @@ namespace Toram.Gm.Operations
 		{ 
 			try 
 			{
-                ComboPoint = (byte)parameters[(byte)(byte)221];	
+                ComboPoint = (byte)parameters[(byte)221];	
 				return true;
 			}
 			catch 
@@ -51,7 +51,7 @@ namespace Toram.Gm.Operations
 		{
             Dictionary<object,object> data = new Dictionary<object,object>();
             
-            data.Add((byte)(byte)221, this.ComboPoint);	
+            data.Add((byte)221, this.ComboPoint);	
             
             return data;
 		}	

@@ -38,7 +38,7 @@ namespace Toram.Gm.Operations
         { 
             try 
             {
-                Level = (short)parameters[(byte)(byte)29];	
+                Level = (short)parameters[(byte)29];	
                 return true;
             }
             catch 
@@ -51,7 +51,7 @@ namespace Toram.Gm.Operations
         {
             Dictionary<object, object> data = new Dictionary<object, object>();
 
-            data.Add((byte)(byte)29, this.Level);	
+            data.Add((byte)29, this.Level);	
 
             return data;
         }	

@@ -29,7 +29,7 @@ namespace Toram.Gm.Operations
 		/// <summary>
 		/// 移動先のフィールドIDを指定
 		/// </summary>
-		[UnityHashAttribute( Code = (byte)60 )]
+		[UnityHashAttribute( Code = (byte)GmParameterKeys.FieldId )]
 		public int FieldId 
 		{
 			get; 
@@ -63,7 +63,7 @@ namespace Toram.Gm.Operations
 		/// <summary>
 		/// チャンネルID
 		/// </summary>
-		[UnityHashAttribute(Code = (byte)177, IsOptional = true)]
+		[UnityHashAttribute(Code = (byte)commonObject.Base.ChannelId, IsOptional = true)]
 		public byte ChannelId
 		{
 			get;
@@ -74,16 +74,16 @@ namespace Toram.Gm.Operations
 		{
 			try
 			{
-				FieldId = (int)parameters[(byte)(byte)60];
-				LocationId = (byte)parameters[(byte)(byte)134];
-                if (parameters.ContainsKey((byte)(byte)105)) {
-                    RoomType = (byte)parameters[(byte)(byte)105];
+				FieldId = (int)parameters[(byte)GmParameterKeys.FieldId];
+				LocationId = (byte)parameters[(byte)134];
+                if (parameters.ContainsKey((byte)GmParameterKeys.RoomType)) {
+                    RoomType = (byte)parameters[(byte)GmParameterKeys.RoomType];
                 }
-                if (parameters.ContainsKey((byte)(byte)106)) {
-                    RoomId = (byte)parameters[(byte)(byte)106];
+                if (parameters.ContainsKey((byte)GmParameterKeys.RoomId)) {
+                    RoomId = (byte)parameters[(byte)GmParameterKeys.RoomId];
                 }
-                if (parameters.ContainsKey((byte)(byte)177)) {
-                    ChannelId = (byte)parameters[(byte)(byte)177];
+                if (parameters.ContainsKey((byte)commonObject.Base.ChannelId)) {
+                    ChannelId = (byte)parameters[(byte)commonObject.Base.ChannelId];
                 }
 				return true;
 			}
@@ -95,16 +95,16 @@ namespace Toram.Gm.Operations
 		public override Dictionary<object, object> GetValue()
 		{
 			Dictionary<object, object> data = new Dictionary<object, object>();
-			data.Add((byte)(byte)60, this.FieldId);
-			data.Add((byte)(byte)134, this.LocationId);
+			data.Add((byte)GmParameterKeys.FieldId, this.FieldId);
+			data.Add((byte)134, this.LocationId);
 			if( this.RoomType != 0 ){
-				data.Add((byte)(byte)105, this.RoomType);
+				data.Add((byte)GmParameterKeys.RoomType, this.RoomType);
 			}
 			if( this.RoomId != 0 ){
-				data.Add((byte)(byte)106, this.RoomId);
+				data.Add((byte)GmParameterKeys.RoomId, this.RoomId);
 			}
 			if( this.ChannelId != 0 ){
-				data.Add((byte)(byte)177, this.ChannelId);
+				data.Add((byte)commonObject.Base.ChannelId, this.ChannelId);
 			}
 			return data;
 		}
@@ -147,7 +147,7 @@ namespace Toram.Gm.Operations
 		{
 			try
 			{
-				OrbShard = (int)parameters[(byte)(byte)230];	
+				OrbShard = (int)parameters[(byte)230];	
 				return true;
 			}
 			catch
@@ -158,7 +158,7 @@ namespace Toram.Gm.Operations
 		public override Dictionary<object, object> GetValue()
 		{
 			Dictionary<object, object> data = new Dictionary<object, object>();
-			data.Add((byte)(byte)230, this.OrbShard);	
+			data.Add((byte)230, this.OrbShard);	
 			return data;
 		}	
 	}
