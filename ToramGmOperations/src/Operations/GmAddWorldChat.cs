@@ -34,12 +34,11 @@ namespace Toram.Gm.Operations {
         /// <param name="parameters">パラメータ</param>
         /// <returns>パラメータ設定成否</returns>
         public override bool SetValue(Dictionary<object, object> parameters) {
-            var eo = this;
             try {
-                eo.Time = (short)parameters[(byte)176];
+                Time = (short)parameters[(byte)176];
                 return true;
             } catch {
-                return eo.IsValid = false;
+                return IsValid = false;
             }
         }
         /// <summary>
@@ -47,9 +46,8 @@ namespace Toram.Gm.Operations {
         /// </summary>
         /// <returns>パラメータ</returns>
         public override Dictionary<object, object> GetValue() {
-            var eo = this;
             var parameters = new Dictionary<object, object>();
-            parameters.Add((byte)176, eo.Time);
+            parameters.Add((byte)176, Time);
             return parameters;
         }
     }

@@ -46,13 +46,12 @@ namespace Toram.Gm.Operations {
         /// <param name="parameters">パラメータ</param>
         /// <returns>パラメータ設定成否</returns>
         public override bool SetValue(Dictionary<object, object> parameters) {
-            var eo = this;
             try {
-                if (parameters.ContainsKey((byte)ParameterCode.PetId)) eo.PetId = (int)parameters[(byte)ParameterCode.PetId];
-                if (parameters.ContainsKey((byte)ParameterCode.PetNum)) eo.PetNum = (short)parameters[(byte)ParameterCode.PetNum];
+                if (parameters.ContainsKey((byte)ParameterCode.PetId)) PetId = (int)parameters[(byte)ParameterCode.PetId];
+                if (parameters.ContainsKey((byte)ParameterCode.PetNum)) PetNum = (short)parameters[(byte)ParameterCode.PetNum];
                 return true;
             } catch {
-                return eo.IsValid = false;
+                return IsValid = false;
             }
         }
         /// <summary>
@@ -60,10 +59,9 @@ namespace Toram.Gm.Operations {
         /// </summary>
         /// <returns>パラメータ</returns>
         public override Dictionary<object, object> GetValue() {
-            var eo = this;
             var parameters = new Dictionary<object, object>();
-            if (0 != eo.PetId) parameters.Add((byte)ParameterCode.PetId, eo.PetId);
-            if (0 != eo.PetNum) parameters.Add((byte)ParameterCode.PetNum, eo.PetNum);
+            if (0 != PetId) parameters.Add((byte)ParameterCode.PetId, PetId);
+            if (0 != PetNum) parameters.Add((byte)ParameterCode.PetNum, PetNum);
             return parameters;
         }
     }
