@@ -26,8 +26,7 @@ namespace Toram.Gm.Operations
 
 		public override Dictionary<object, object> GetValue()
 		{
-			Dictionary<object,object> data = new Dictionary<object,object>();
-			return data;
+			return new Dictionary<object,object>();
 		}
 	}
 }

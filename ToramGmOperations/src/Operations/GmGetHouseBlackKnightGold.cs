@@ -31,10 +31,9 @@ namespace Toram.Gm.Operations
 
 		public override Dictionary<object, object> GetValue()
 		{
-			Dictionary<object, object> data = new Dictionary<object, object>(){
+			return new Dictionary<object, object>(){
 				{(byte)28, Gold}
 			};
-			return data;
 		}
 
         public override bool SetValue(Dictionary<object, object> parameters)

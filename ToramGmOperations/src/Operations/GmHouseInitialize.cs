@@ -29,9 +29,7 @@ namespace Toram.Gm.Operations
 
         public override Dictionary<object, object> GetValue()
         {
-            Dictionary<object, object> hashtable = new Dictionary<object, object>();
-
-            return hashtable;
+            return new Dictionary<object, object>();
         }
     }
 }

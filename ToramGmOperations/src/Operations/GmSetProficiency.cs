@@ -38,11 +38,10 @@ namespace Toram.Gm.Operations
 
 		public override Dictionary<object, object> GetValue()
 		{
-			Dictionary<object, object> data = new Dictionary<object, object>(){
+			return new Dictionary<object, object>(){
 				{(byte)245, Type},
 				{(byte)195, Value}
 			};
-			return data;
 		}
 
         public override bool SetValue(Dictionary<object, object> parameters)
