@@ -17,7 +17,7 @@ namespace Toram.Gm.Operations
         [PacketParameter(Code = (byte)GmParameterKeys.Time)]
         public int Time { get; set; }
 
-        [PacketParameter(Code = 200)]
+        [PacketParameter(Code = (byte)GmParameterKeys.Index)]
         public int Index { get; set; }
 
         public override byte Code
