@@ -19,7 +19,7 @@ namespace Toram.Gm.Operations
         /// <summary>
         /// アイテムID
         /// </summary>
-        [UnityHash(Code = 0x5b, IsOptional = true)]
+        [UnityHash(Code = (byte)GmParameterKeys.ItemId, IsOptional = true)]
         public int ItemId { get; set; }
         /// <summary>
         /// アイテム数
@@ -58,9 +58,9 @@ namespace Toram.Gm.Operations
         {
             try
             {
-                if (parameters.ContainsKey((byte)0x5b))
+                if (parameters.ContainsKey((byte)GmParameterKeys.ItemId))
                 {
-                    ItemId = (int)parameters[(byte)0x5b];
+                    ItemId = (int)parameters[(byte)GmParameterKeys.ItemId];
                 }
                 if (parameters.ContainsKey((byte)0x5c))
                 {
@@ -82,7 +82,7 @@ namespace Toram.Gm.Operations
             Dictionary<object, object> hashtable = new Dictionary<object, object>();
             if (ItemId != 0)
             {
-                hashtable.Add((byte)0x5b, ItemId);
+                hashtable.Add((byte)GmParameterKeys.ItemId, ItemId);
             }
             if (ItemNum != 0)
             {

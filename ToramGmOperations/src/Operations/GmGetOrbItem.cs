@@ -16,7 +16,7 @@ namespace Toram.Gm.Operations
         /// <summary>
         /// オーブID
         /// </summary>
-        [UnityHash(Code = 0x5b)]
+        [UnityHash(Code = (byte)GmParameterKeys.ItemId)]
         public int ItemId { get; set; }
 
         /// <summary>
@@ -31,9 +31,9 @@ namespace Toram.Gm.Operations
         {
             try
             {
-                if (parameters.ContainsKey((byte)0x5b))
+                if (parameters.ContainsKey((byte)GmParameterKeys.ItemId))
                 {
-                    ItemId = (int)parameters[(byte)0x5b];
+                    ItemId = (int)parameters[(byte)GmParameterKeys.ItemId];
                 }
                 if (parameters.ContainsKey((byte)0x5c))
                 {
@@ -53,7 +53,7 @@ namespace Toram.Gm.Operations
             Dictionary<object, object> hashtable = new Dictionary<object, object>();
             if (ItemId != 0)
             {
-                hashtable.Add((byte)0x5b, ItemId);
+                hashtable.Add((byte)GmParameterKeys.ItemId, ItemId);
             }
             if (ItemNum != 0)
             {
