@@ -27,7 +27,7 @@ namespace Toram.Gm.Operations
         /// <summary>
         /// コマンドID
         /// </summary>
-        [PacketParameter(Code = 0x82)]
+        [PacketParameter(Code = (byte)GmParameterKeys.CommandId)]
         public byte CommandId { get; set; }
 
         /// <summary>
@@ -75,7 +75,7 @@ namespace Toram.Gm.Operations
         /// <summary>
         /// シナリオ進行度
         /// </summary>
-        [PacketParameter(Code = 0x9e, IsOptional = true)]
+        [PacketParameter(Code = (byte)GmParameterKeys.ScenarioProgress, IsOptional = true)]
         public int ScenarioProgress { get; set; }
 
         /// <summary>
@@ -111,13 +111,13 @@ namespace Toram.Gm.Operations
         /// <summary>
         /// 座標
         /// </summary>
-        [PacketParameter(Code = 0x36, IsOptional = true)]
+        [PacketParameter(Code = (byte)GmParameterKeys.Position, IsOptional = true)]
         public short[] Position { get; set; }
 
         /// <summary>
         /// チャンネルID
         /// </summary>
-        [PacketParameter(Code = 0xb1, IsOptional = true)]
+        [PacketParameter(Code = (byte)commonObject.Base.ChannelId, IsOptional = true)]
         public byte ChannelId { get; set; }
 
         /// <summary>
@@ -245,7 +245,7 @@ namespace Toram.Gm.Operations
             try
             {
                 AvatarUuid = (int)parameters[0x01];
-                CommandId = (byte)parameters[0x82];
+                CommandId = (byte)parameters[(byte)GmParameterKeys.CommandId];
                 if (parameters.ContainsKey(0x1d))
                 {
                     Level = (short)parameters[0x1d];
@@ -266,9 +266,9 @@ namespace Toram.Gm.Operations
                 {
                     SkillList = (Dictionary<short, byte>)parameters[0x66];
                 }
-                if (parameters.ContainsKey(0x9e))
+                if (parameters.ContainsKey((byte)GmParameterKeys.ScenarioProgress))
                 {
-                    ScenarioProgress = (int)parameters[0x9e];
+                    ScenarioProgress = (int)parameters[(byte)GmParameterKeys.ScenarioProgress];
                 }
                 if (parameters.ContainsKey(0x9a))
                 {
@@ -286,13 +286,13 @@ namespace Toram.Gm.Operations
                 {
                     Params = (Dictionary<object, object>)parameters[0x12];
                 }
-                if (parameters.ContainsKey(0x36))
+                if (parameters.ContainsKey((byte)GmParameterKeys.Position))
                 {
-                    Position = (short[])parameters[0x36];
+                    Position = (short[])parameters[(byte)GmParameterKeys.Position];
                 }
-                if (parameters.ContainsKey(0xb1))
+                if (parameters.ContainsKey((byte)commonObject.Base.ChannelId))
                 {
-                    ChannelId = (byte)parameters[0xb1];
+                    ChannelId = (byte)parameters[(byte)commonObject.Base.ChannelId];
                 }
                 if (parameters.ContainsKey(0xa2))
                 {
@@ -313,7 +313,7 @@ namespace Toram.Gm.Operations
         {
             Dictionary<byte, object> hashtable = new Dictionary<byte, object>();
             hashtable.Add(0x01, AvatarUuid);
-            hashtable.Add(0x82, CommandId);
+            hashtable.Add((byte)GmParameterKeys.CommandId, CommandId);
             if (Level != 0)
             {
                 hashtable.Add(0x1d, Level);
@@ -336,7 +336,7 @@ namespace Toram.Gm.Operations
             }
             if (ScenarioProgress != 0)
             {
-                hashtable.Add(0x9e, ScenarioProgress);
+                hashtable.Add((byte)GmParameterKeys.ScenarioProgress, ScenarioProgress);
             }
             if (MissionId != 0)
             {
@@ -356,11 +356,11 @@ namespace Toram.Gm.Operations
             }
             if (Position != null)
             {
-                hashtable.Add(0x36, Position);
+                hashtable.Add((byte)GmParameterKeys.Position, Position);
             }
             if (ChannelId != 0)
             {
-                hashtable.Add(0xb1, ChannelId);
+                hashtable.Add((byte)commonObject.Base.ChannelId, ChannelId);
             }
             if (TrophyData != null)
             {

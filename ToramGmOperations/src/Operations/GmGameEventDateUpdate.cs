@@ -16,7 +16,7 @@ namespace Toram.Gm.Operations
         /// <summary>
         /// 日数
         /// </summary>
-        [UnityHash(Code = 0xc4)]
+        [UnityHash(Code = (byte)GmParameterKeys.Day)]
         public int Day { get; set; }
 
         /// <summary>
@@ -37,7 +37,7 @@ namespace Toram.Gm.Operations
         {
             try
             {
-                Day = (int)parameters[(byte)0xc4];
+                Day = (int)parameters[(byte)GmParameterKeys.Day];
                 if (parameters.ContainsKey((byte)0xc8))
                 {
                     RequestId = (byte)parameters[(byte)0xc8];
@@ -58,7 +58,7 @@ namespace Toram.Gm.Operations
         public override Dictionary<object, object> GetValue()
         {
             Dictionary<object, object> hashtable = new Dictionary<object, object>();
-            hashtable.Add((byte)0xc4, Day);
+            hashtable.Add((byte)GmParameterKeys.Day, Day);
             if (RequestId != 0)
             {
                 hashtable.Add((byte)0xc8, RequestId);

@@ -19,16 +19,16 @@ namespace Toram.Gm.Operations
         /// <summary>
         /// 対象キャラのアーキタイプID
         /// </summary>
-        [UnityHash(Code = 0x4a)]
+        [UnityHash(Code = (byte)GmParameterKeys.TargetArchetypeId)]
         public int TargetArchetypeId { get; set; }
 
         public override bool SetValue(Dictionary<object, object> parameters)
         {
             try
             {
-                if (parameters.ContainsKey((byte)0x4a))
+                if (parameters.ContainsKey((byte)GmParameterKeys.TargetArchetypeId))
                 {
-                    TargetArchetypeId = (int)parameters[(byte)0x4a];
+                    TargetArchetypeId = (int)parameters[(byte)GmParameterKeys.TargetArchetypeId];
                 }
 
                 return true;
@@ -42,7 +42,7 @@ namespace Toram.Gm.Operations
         public override Dictionary<object, object> GetValue()
         {
             Dictionary<object, object> hashtable = new Dictionary<object, object>();
-            hashtable.Add((byte)0x4a, TargetArchetypeId);
+            hashtable.Add((byte)GmParameterKeys.TargetArchetypeId, TargetArchetypeId);
 
             return hashtable;
         }

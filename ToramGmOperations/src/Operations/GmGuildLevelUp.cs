@@ -16,7 +16,7 @@ namespace Toram.Gm.Operations
         /// <summary>
         /// 秘密結社ID
         /// </summary>
-        [UnityHash(Code = 0xdb, IsOptional = true)]
+        [UnityHash(Code = (byte)GmParameterKeys.GuildId, IsOptional = true)]
         public int GuildId { get; set; }
 
         /// <summary>
@@ -31,9 +31,9 @@ namespace Toram.Gm.Operations
         {
             try
             {
-                if (parameters.ContainsKey((byte)0xdb))
+                if (parameters.ContainsKey((byte)GmParameterKeys.GuildId))
                 {
-                    GuildId = (int)parameters[(byte)0xdb];
+                    GuildId = (int)parameters[(byte)GmParameterKeys.GuildId];
                 }
                 Level = (short)parameters[(byte)0x1d];
 
@@ -50,7 +50,7 @@ namespace Toram.Gm.Operations
             Dictionary<object, object> hashtable = new Dictionary<object, object>();
             if (GuildId != 0)
             {
-                hashtable.Add((byte)0xdb, GuildId);
+                hashtable.Add((byte)GmParameterKeys.GuildId, GuildId);
             }
             hashtable.Add((byte)0x1d, Level);
 

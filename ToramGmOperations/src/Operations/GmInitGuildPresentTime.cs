@@ -16,7 +16,7 @@ namespace Toram.Gm.Operations
         /// <summary>
         /// 秘密結社ID
         /// </summary>
-        [UnityHash(Code = 0xdb)]
+        [UnityHash(Code = (byte)GmParameterKeys.GuildId)]
         public int GuildId { get; set; }
 
         public override byte Code { get { return (byte)GmOperationCode.InitGuildPresentTime; } }
@@ -24,7 +24,7 @@ namespace Toram.Gm.Operations
         public override Dictionary<object, object> GetValue()
         {
             Dictionary<object, object> hashtable = new Dictionary<object, object>();
-            hashtable.Add((byte)0xdb, GuildId);
+            hashtable.Add((byte)GmParameterKeys.GuildId, GuildId);
 
             return hashtable;
         }
@@ -33,7 +33,7 @@ namespace Toram.Gm.Operations
         {
             try
             {
-                GuildId = (int)parameters[(byte)0xdb];
+                GuildId = (int)parameters[(byte)GmParameterKeys.GuildId];
 
                 return true;
             }

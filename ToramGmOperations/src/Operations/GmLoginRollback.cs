@@ -16,7 +16,7 @@ namespace Toram.Gm.Operations
         /// <summary>
         /// 日数
         /// </summary>
-        [UnityHash(Code = 0xc4)]
+        [UnityHash(Code = (byte)GmParameterKeys.Day)]
         public int Day { get; set; }
 
         public override byte Code { get { return (byte)GmOperationCode.LoginRollback; } }
@@ -25,7 +25,7 @@ namespace Toram.Gm.Operations
         {
             try
             {
-                Day = (int)parameters[(byte)0xc4];
+                Day = (int)parameters[(byte)GmParameterKeys.Day];
 
                 return true;
             }
@@ -38,7 +38,7 @@ namespace Toram.Gm.Operations
         public override Dictionary<object, object> GetValue()
         {
             Dictionary<object, object> hashtable = new Dictionary<object, object>();
-            hashtable.Add((byte)0xc4, Day);
+            hashtable.Add((byte)GmParameterKeys.Day, Day);
 
             return hashtable;
         }

@@ -13,31 +13,31 @@ namespace Toram.Gm.Operations
 			get {return (byte)GmOperationCode.GmWarpPosition;}
 		}
 
-		[UnityHashAttribute(Code = (byte)60)]
+		[UnityHashAttribute(Code = (byte)GmParameterKeys.FieldId)]
 		public int FieldId {get;set;}
-		[UnityHashAttribute(Code = (byte)105, IsOptional = true)]
+		[UnityHashAttribute(Code = (byte)GmParameterKeys.RoomType, IsOptional = true)]
 		public byte RoomType {get;set;}
-		[UnityHashAttribute(Code = (byte)106, IsOptional = true)]
+		[UnityHashAttribute(Code = (byte)GmParameterKeys.RoomId, IsOptional = true)]
 		public byte RoomId {get;set;}
-		[UnityHashAttribute(Code = (byte)177, IsOptional = true)]
+		[UnityHashAttribute(Code = (byte)commonObject.Base.ChannelId, IsOptional = true)]
 		public byte ChannelId {get;set;}
-		[UnityHashAttribute(Code = (byte)54, IsOptional = true)]
+		[UnityHashAttribute(Code = (byte)GmParameterKeys.Position, IsOptional = true)]
 		public short[] Position {get;set;}
 
 		public override bool SetValue (Dictionary<object, object> parameters)
 		{
 			try {
-				FieldId = (int)parameters[(byte)60];
-				ChannelId = (byte)parameters[(byte)177];
+				FieldId = (int)parameters[(byte)GmParameterKeys.FieldId];
+				ChannelId = (byte)parameters[(byte)commonObject.Base.ChannelId];
 				
-				if(parameters.ContainsKey((byte)105)) {
-					RoomType = (byte)parameters[(byte)105];
+				if(parameters.ContainsKey((byte)GmParameterKeys.RoomType)) {
+					RoomType = (byte)parameters[(byte)GmParameterKeys.RoomType];
 				}
-				if(parameters.ContainsKey((byte)106)) {
-					RoomId = (byte)parameters[(byte)106];
+				if(parameters.ContainsKey((byte)GmParameterKeys.RoomId)) {
+					RoomId = (byte)parameters[(byte)GmParameterKeys.RoomId];
 				}
-				if(parameters.ContainsKey((byte)54)) {
-					Position = (short[])parameters[(byte)54];
+				if(parameters.ContainsKey((byte)GmParameterKeys.Position)) {
+					Position = (short[])parameters[(byte)GmParameterKeys.Position];
 				}
 				
 				return true;
@@ -50,17 +50,17 @@ namespace Toram.Gm.Operations
 		{
 			Dictionary<object, object> parameters = new Dictionary<object, object> ();
 			
-			parameters.Add((byte)60, FieldId);
-			parameters.Add((byte)177, ChannelId);
+			parameters.Add((byte)GmParameterKeys.FieldId, FieldId);
+			parameters.Add((byte)commonObject.Base.ChannelId, ChannelId);
 			
 			if(RoomType != 0) {
-				parameters.Add((byte)105, RoomType);
+				parameters.Add((byte)GmParameterKeys.RoomType, RoomType);
 			}
 			if(RoomId != 0) {
-				parameters.Add((byte)106, RoomId);
+				parameters.Add((byte)GmParameterKeys.RoomId, RoomId);
 			}
 			if(Position != null) {
-				parameters.Add((byte)54, Position);
+				parameters.Add((byte)GmParameterKeys.Position, Position);
 			}
 			
 			return parameters;

@@ -14,14 +14,14 @@ namespace Toram.Gm.Operations
 		}
 		[UnityHashAttribute(Code = (byte)43)]
 		public bool IsWatch {get;set;}
-		[UnityHashAttribute(Code = (byte)74)]
+		[UnityHashAttribute(Code = (byte)GmParameterKeys.ArchetypeId)]
 		public int ArchetypeId {get;set;}
 		
 		public override bool SetValue (Dictionary<object, object> parameters)
 		{
 			try {
 				IsWatch = (bool)parameters[(byte)43];
-				ArchetypeId = (int)parameters[(byte)74];
+				ArchetypeId = (int)parameters[(byte)GmParameterKeys.ArchetypeId];
 				return true;
 			} catch {
 				return (IsValid = false);
@@ -33,7 +33,7 @@ namespace Toram.Gm.Operations
 			return new Dictionary<object, object> () 
 			{
 				{(byte)43, IsWatch},
-				{(byte)74, ArchetypeId},
+				{(byte)GmParameterKeys.ArchetypeId, ArchetypeId},
 			};
 		}
 	}
